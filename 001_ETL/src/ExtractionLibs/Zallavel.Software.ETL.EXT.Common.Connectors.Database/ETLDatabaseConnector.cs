@@ -515,7 +515,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 
             if (fillTableNames)
                 _tableNames.AddRange(tables);
-            if (incompleteJoins.Count < _tableNames.Count)
+            if (incompleteJoins.Count < _tableNames.Count - 1)
             {
                 string strJoinAux = string.Empty;
                 foreach (string table in _tableNames)
@@ -773,8 +773,9 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
         {
             List<String> lstauxTableNames = new List<string>();
             String sTable = dataSourceRow["BD_Tabela"] == DBNull.Value ? string.Empty : (string)dataSourceRow["BD_Tabela"];
+            bool sqlQuery = sTable.TrimStart().ToUpper().StartsWith("SELECT");
 
-            if ((sTable.Contains(",") & isOrigin))
+            if ((sTable.Contains(",") & isOrigin & !sqlQuery))
             {
                 string[] lstTables = sTable.Split(new char[] { ',' });
                 if (lstTables.Length > 1)
@@ -863,7 +864,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                     _tableNames.Add(auxTable.Contains(".") ? auxTable.Split('.')[1].ToString() : auxTable);
             }
             else if (sTable != String.Empty)
-                _tableNames.Add(sTable.Contains(".") ? sTable.Split('.')[1].ToString() : sTable);
+                _tableNames.Add(sTable.Contains(".") && !sqlQuery ? sTable.Split('.')[1].ToString() : sTable);
 
             _dataSourceRow = dataSourceRow;
         }

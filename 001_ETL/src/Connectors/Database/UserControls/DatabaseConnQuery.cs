@@ -86,7 +86,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
             
             string errorMessage = null;
             //Verifica se sql é válido
-            if (ETLDataUtils.ValidateSQLQuery(WindowsProcTools, _currentRow.BD_ConnectionFile, _currentRow.BD_Tabela, out errorMessage))
+            if (ETLDataUtils.ValidateSQLQuery(WindowsProcTools, _currentRow.BD_ConnectionFile, _currentRow.BD_Tabela, ref errorMessage))
             {
                 if (showSucessMsg)
                     WindowsProcTools.ShowMessage(Resources.InfSQLSuccess, MessageType.Sucess);

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace Zallavel.Software.ETL.EXT.Common.Extracao
+{
+    /// <summary>
+    /// Servidor de extração (ExtracaoObject.soap): conexões disponíveis no servidor.
+    /// </summary>
+    public interface IETLServer
+    {
+        List<string> GetServerConnections();
+
+        string GetFrameworkConnection();
+    }
+}

@@ -1,0 +1,30 @@
+using System.Data;
+
+namespace Zallavel.Software.Framework.Windows.Forms.BaseInterfaces
+{
+    /// <summary>
+    /// Etapa de um assistente de configuração de conector.
+    /// </summary>
+    public interface IBaseControl
+    {
+        object DataSourceStage { get; set; }
+
+        bool WorkOffLine { get; set; }
+
+        IWindowsProcTools WindowsProcTools { get; set; }
+
+        bool ValidateParameters();
+    }
+
+    /// <summary>
+    /// Primeira etapa (conexão) de um conector no assistente.
+    /// </summary>
+    public interface IBaseConnector
+    {
+        bool WorkOffLine { get; set; }
+
+        bool IsConnectorSource { get; }
+
+        void RejectChanges();
+    }
+}

@@ -1,0 +1,14 @@
+namespace Zallavel.Software.Framework.Windows.Forms.Components
+{
+    public enum MessageType
+    {
+        Information,
+        Warning,
+        Error,
+        Stop,
+        Question,
+        YesNo,
+        OK,
+        Sucess
+    }
+}
