@@ -99,4 +99,7 @@ namespace Zallavel.Software.ETL.EXT.Common.CentralExtracao.Agendamento
 
 namespace Zallavel.Software.ETL.EXT.Common.CentralExtracao.Agendamento.Extracao
 {
+    internal static class NamespaceMarker
+    {
+    }
 }

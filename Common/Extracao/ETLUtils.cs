@@ -14,6 +14,15 @@ namespace Zallavel.Software.ETL.EXT.Common.Extracao
         }
 
         /// <summary>
+        /// Cria a fonte "PW.ETL" no log de eventos, se ainda não existir.
+        /// </summary>
+        public static void PreparaEventLogWindows()
+        {
+            if (!EventLog.SourceExists("PW.ETL"))
+                EventLog.CreateEventSource("PW.ETL", "Application");
+        }
+
+        /// <summary>
         /// Conector pelo nome do tipo (coluna TipoFonteDeDados), ex.: "Zallavel.Software.ETL.EXT.Common.Connectors.Database.ETLDatabaseConnector, Zallavel.Software.ETL.EXT.Common.Connectors.Database".
         /// </summary>
         public static IETLConnector GetETLConnector(string connectorType)

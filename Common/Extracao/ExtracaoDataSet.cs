@@ -56,7 +56,8 @@ namespace Zallavel.Software.ETL.EXT.Common.Extracao
         }
 
         /// <summary>
-        /// Relação aninhada; a chave estrangeira do filho é "&lt;relação&gt;IdFK" (ex.: tabelaFonteDeDadosIdFK).
+        /// Relação aninhada; a chave estrangeira do filho é "&lt;relação&gt;IdFK" (ex.: tabelaFonteDeDadosIdFK), visível nas grades
+        /// ligadas à tabela (DatabaseCreateView oculta a coluna fonteDeDadosJoinIdFK da sua).
         /// </summary>
         void AddChild(DataTable parent, DataTable child, string relationName)
         {
@@ -64,7 +65,6 @@ namespace Zallavel.Software.ETL.EXT.Common.Extracao
             DataColumn column = child.Columns.Contains(foreignKey) ? child.Columns[foreignKey] : child.Columns.Add(foreignKey, typeof(int));
             DataRelation relation = Relations.Add(relationName, parent.Columns["Id"], column);
             relation.Nested = true;
-            column.ColumnMapping = MappingType.Hidden;
         }
 
         #endregion

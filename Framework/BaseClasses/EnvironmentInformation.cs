@@ -10,13 +10,15 @@ namespace Zallavel.Software.Framework.BaseClasses
     public static class EnvironmentInformation
     {
         static string _connectionsFolder;
+        static string _frameworkDefaultConnection;
 
         /// <summary>
         /// Arquivo de conexão do banco de controle do framework (ETL).
         /// </summary>
         public static string FrameworkDefaultConnection
         {
-            get { return ConfigurationManager.AppSettings["FrameworkDefaultConnection"]; }
+            get { return _frameworkDefaultConnection ?? ConfigurationManager.AppSettings["FrameworkDefaultConnection"]; }
+            set { _frameworkDefaultConnection = value; }
         }
 
         /// <summary>

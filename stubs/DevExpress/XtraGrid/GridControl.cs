@@ -160,6 +160,9 @@ namespace DevExpress.XtraGrid
             get { return _repositoryItems; }
         }
 
+        // The controller whose GetActiveObjectInfo supplies the grid's tooltips; stored only (no tips are shown here).
+        public Utils.ToolTipController ToolTipController { get; set; }
+
         internal GridView FocusedView
         {
             get { return _focusedView ?? _mainView as GridView; }

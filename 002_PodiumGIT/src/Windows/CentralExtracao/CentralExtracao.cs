@@ -22,7 +22,7 @@ using Zallavel.Software.ETL.EXT.Common.CentralExtracao;
 using Zallavel.Software.ETL.EXT.Common.Extracao;
 using Zallavel.Software.ETL.EXT.Common.SistemaRemotoParams;
 using Zallavel.Software.Framework.BaseClasses;
-using Zallavel.Software.Framework.BaseClasses.Utils;
+using static Zallavel.Software.Framework.BaseClasses.Utils;
 using Zallavel.Software.Framework.Windows.Classes.BaseClasses;
 using Zallavel.Software.Framework.Windows.Forms.BaseForms;
 using Zallavel.Software.Framework.Windows.Forms.BaseInterfaces;
@@ -226,7 +226,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             {
                 //First level cycle, add a handler for the first-level detail grid
 
-                for (var countDetails = detailViewOfMaster.DataRowCount, j = 0; j < countDetails; j++)
+                for (int countDetails = detailViewOfMaster.DataRowCount, j = 0; j < countDetails; j++)
                 {
                     var row = (Logs) detailViewOfMaster.GetRow(j);
 
@@ -464,20 +464,20 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     if (job.Scd_TaskStatus == SchedulerJob.ScheduleStatus.ExecutionStarted)
                     {
                         pwMessageBox.Show("Não é possível remover a tarefa poís ela está em Execução.", MessageType.Warning);
-                        return;
+                        _procesTask = false; Cursor = Cursors.Default; return;
                     } 
                     else if (job.Scd_TaskStatus == SchedulerJob.ScheduleStatus.Waiting)
                     {
                         //se o status for Pendente (Tarefa Agendada) Muda uma mensagem informando e confirma a remoção
                         if (pwMessageBox.Show("A tarefa possui um agendamento deseja continuar com a Exclusão?", MessageType.YesNo) != DialogResult.Yes)
                         {
-                            return;
+                            _procesTask = false; Cursor = Cursors.Default; return;
                         }
                     }
                 }
                 else if(_log.Status == StatusJob.Pending &&
                     !(pwMessageBox.Show("A tarefa possui um agendamento deseja continuar com a Exclusão?", MessageType.YesNo) == DialogResult.Yes))
-                { return; }
+                { _procesTask = false; Cursor = Cursors.Default; return; }
 
                 if (!string.IsNullOrEmpty(_processId))
                 {
@@ -571,7 +571,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 if (gridView != null)
                 {
                     for (
-                        var countDetails = gridView.DataRowCount,
+                        int countDetails = gridView.DataRowCount,
                             j = 0;
                         j < countDetails;
                         j++)

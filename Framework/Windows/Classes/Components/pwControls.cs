@@ -15,6 +15,25 @@ namespace Zallavel.Software.Framework.Windows.Classes.Components
 
     public class pwListBox : ListBox
     {
+        public pwListBox()
+        {
+            FitItemHeight();
+        }
+
+        protected override void OnFontChanged(System.EventArgs e)
+        {
+            base.OnFontChanged(e);
+            FitItemHeight();
+        }
+
+        /// <summary>
+        /// No Mono a altura padrão do item é a do texto e recorta o "_" dos nomes (CLIENTE_SP aparece como "CLIENTE SP").
+        /// </summary>
+        void FitItemHeight()
+        {
+            if (ItemHeight < Font.Height + 2)
+                ItemHeight = Font.Height + 2;
+        }
     }
 
     public class pwComboBox : ComboBox
@@ -27,6 +46,35 @@ namespace Zallavel.Software.Framework.Windows.Classes.Components
 
     public class pwDataGridView : DataGridView
     {
+        IBindingList _boundList;
+
+        /// <summary>
+        /// Como no .NET, a primeira linha que chega a uma grade ligada sem célula corrente passa a ser a corrente
+        /// (e selecionada, com FullRowSelect); o Mono a deixa sem célula corrente.
+        /// </summary>
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (_boundList != null)
+                _boundList.ListChanged -= OnBoundListChanged;
+            _boundList = DataSource as IBindingList;
+            if (_boundList != null)
+                _boundList.ListChanged += OnBoundListChanged;
+        }
+
+        void OnBoundListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (CurrentCell != null || Rows.Count == 0)
+                return;
+            foreach (DataGridViewColumn column in Columns)
+            {
+                if (column.Visible)
+                {
+                    CurrentCell = Rows[0].Cells[column.Index];
+                    return;
+                }
+            }
+        }
     }
 
     public class pwToolStrip : ToolStrip
@@ -69,6 +117,21 @@ namespace Zallavel.Software.Framework.Windows.Classes.Components
         public PWBindingSource(IContainer container)
             : base(container)
         {
+        }
+
+        /// <summary>
+        /// Filtro da lista. No Mono, um BindingSource montado sobre este (DataSource = este) repassa-lhe o seu próprio
+        /// filtro mesmo nulo e apagaria o deste (ex.: DatabaseConnParams.SetConnType); como no .NET, um filtro nulo não
+        /// altera o atual ("" o limpa).
+        /// </summary>
+        public override string Filter
+        {
+            get { return base.Filter; }
+            set
+            {
+                if (value != null)
+                    base.Filter = value;
+            }
         }
     }
 

@@ -63,7 +63,16 @@ namespace Zallavel.Software.Framework.Windows.Forms.BaseForms
             Controls.Add(sspBottom);
         }
 
+        /// <summary>
+        /// A transação é a ativa no desktop: desde que é exibida até perder o foco (e de novo ao recebê-lo).
+        /// </summary>
         protected bool IsActivated { get; set; }
+
+        protected override void OnShown(System.EventArgs e)
+        {
+            IsActivated = true;
+            base.OnShown(e);
+        }
 
         public ShowTransactionOptions TransactionOptions { get; set; }
 

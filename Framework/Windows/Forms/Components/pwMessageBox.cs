@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace Zallavel.Software.Framework.Windows.Forms.Components
 {
     /// <summary>
-    /// Caixa de mensagem padrão do framework.
+    /// Caixa de mensagem padrão do framework: exibida pelos serviços da sessão (WindowsProcTools.ShowMessage).
     /// </summary>
     public static class pwMessageBox
     {
@@ -14,19 +14,7 @@ namespace Zallavel.Software.Framework.Windows.Forms.Components
 
         public static DialogResult Show(string message, MessageType type)
         {
-            switch (type)
-            {
-                case MessageType.YesNo:
-                case MessageType.Question:
-                    return MessageBox.Show(message, "Zallavel", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                case MessageType.Error:
-                case MessageType.Stop:
-                    return MessageBox.Show(message, "Zallavel", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                case MessageType.Warning:
-                    return MessageBox.Show(message, "Zallavel", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                default:
-                    return MessageBox.Show(message, "Zallavel", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
+            return WinTools.WindowsProcTools.Current.ShowMessage(message, type);
         }
 
         /// <summary>
@@ -34,7 +22,7 @@ namespace Zallavel.Software.Framework.Windows.Forms.Components
         /// </summary>
         public static DialogResult Show(string title, string message, string details)
         {
-            return MessageBox.Show(string.Format("{0}\n\nDetalhes: {1}", message, details), title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return Show(string.Format("{0}\n{1}\n\nDetalhes: {2}", title, message, details), MessageType.Error);
         }
     }
 }

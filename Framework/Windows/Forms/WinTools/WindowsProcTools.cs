@@ -77,7 +77,19 @@ namespace Zallavel.Software.Framework.Windows.Forms.WinTools
 
         public DialogResult ShowMessage(string message, MessageType type)
         {
-            return pwMessageBox.Show(message, type);
+            switch (type)
+            {
+                case MessageType.YesNo:
+                case MessageType.Question:
+                    return MessageBox.Show(message, "Zallavel", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                case MessageType.Error:
+                case MessageType.Stop:
+                    return MessageBox.Show(message, "Zallavel", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                case MessageType.Warning:
+                    return MessageBox.Show(message, "Zallavel", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                default:
+                    return MessageBox.Show(message, "Zallavel", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         /// <summary>

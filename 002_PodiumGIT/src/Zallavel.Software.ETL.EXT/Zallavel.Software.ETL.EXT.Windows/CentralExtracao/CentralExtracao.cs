@@ -133,7 +133,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                     DefaultRemote.AppServer.ApplyChanges(DefaultRemote.BusinessObjectClientInfo, changesEtlPainelProcesso, ref fShowMessage, WindowsProcTools.SessionID);
 
-                    if (fShowMessage)
+                    if (!fShowMessage)
                     {
                         pwMessageBox.Show("Não foi possível salvar o registro!", MessageType.Error);
                         _procesTask = false;
@@ -317,7 +317,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 GridView grid = sender as GridView;
 
                 if (grid == null)
-                    return;
+                    { _procesLog = false; return; }
 
                 Logs log = (grid.GetRow(grid.FocusedRowHandle)) as Logs;
 
@@ -338,9 +338,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     {
                         pwMessageBox.Show("Não é possível carregar o Log de Execução para está Extração. Ela pode ter sido Excluída ou Reprocessada.", MessageType.Warning);
                     }
-                    pwMessageBox.Show("Tarefa ainda não possui Log.", MessageType.Warning);
 
-                    return;
+                    _procesLog = false; return;
                 }
 
                 if (job.SaveDefaultLogInfo)

@@ -19,7 +19,6 @@ using DevExpress.XtraTreeList.Nodes;
 using Zallavel.Software.ETL.EXT.Common.CentralExtracao;
 using Zallavel.Software.ETL.EXT.Common.Extracao;
 using Zallavel.Software.ETL.EXT.Windows.CentralExtracao.Properties;
-using Zallavel.Software.ETL.EXT.Windows.CentralExtracao.TreeListModel;
 using Zallavel.Software.Framework.BaseClasses;
 using Zallavel.Software.Framework.Windows.Classes.BaseClasses;
 using Zallavel.Software.Framework.Windows.Classes.Security;
@@ -268,7 +267,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         #endregion BackgroundWorker
 
-        public string LogResumoFreqAgend(object freq, object log, object dtScheduler, object dtSchedulerTime)
+        public string LogResumoFreqAgend(object freq, object log, object dtScheduler = null, object dtSchedulerTime = null)
         {
             string logDefault = string.Empty;
             if (log != null)
@@ -325,7 +324,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             return logDefault;
         }
 
-        public string FrequenciaAgendamento(object freq)
+        public string FrequenciaAgendamentoTexto(object freq)
         { 
             if (freq != null)
             {

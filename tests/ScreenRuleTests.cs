@@ -1,0 +1,181 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+using Zallavel.Software.ETL.EXT.Common.Connectors.Database;
+using Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls;
+using Zallavel.Software.ETL.EXT.Common.Extracao;
+using Zallavel.Software.ETL.EXT.Examples;
+using Zallavel.Software.Framework.Windows.Classes.Components;
+using Zallavel.Software.Framework.Windows.Classes.Components.DevExpress;
+
+namespace Zallavel.ETL.Tests
+{
+    /// <summary>
+    /// Regras em que as telas se apoiam: o que recusam (sem conexão, sem tabela, sem join, SQL inválida, join repetido)
+    /// e a troca do tipo de consulta no assistente.
+    /// </summary>
+    public class ScreenRuleTests : ScreenTest
+    {
+        [Fact]
+        public void WithoutAConnectionOrATableThePanelAndTheWizardDoNotGoOn()
+        {
+            CadastroHost host = Open(null);
+            DatabaseParams panel = host.Panels[0];
+            Assert.False(panel.ValidateParameters());
+            Assert.Equal("É necessário informar o arquivo de conexão", LastMessage);
+            Choose(Field<pwComboBox>(panel, "cmbFileConn"), "origem");
+            Assert.False(panel.ValidateParameters());
+            Assert.Equal("É necessário escolher uma tabela ou definir uma view.", LastMessage);
+
+            WizardHost wizard = ShowWizard(host);
+            Assert.False(wizard.Advance());
+            Assert.Equal("É necessário informar o arquivo de conexão.", LastMessage);
+            Choose(Field<pwXComboBoxEdit>(wizard.ConnParams, "cmbFileConn"), "origem");
+            Assert.True(wizard.Advance());
+            Assert.False(wizard.ValidateCurrent());
+            Assert.Equal("É necessário escolher pelo menos uma tabela.", LastMessage);
+        }
+
+        [Fact]
+        public void WithoutAJoinTheViewDialogAndTheJoinStepDoNotGoOn()
+        {
+            CadastroHost host = Open(null);
+            DatabaseParams panel = host.Panels[0];
+            Choose(Field<pwComboBox>(panel, "cmbFileConn"), "origem");
+            Drive<DatabaseCreateView>(Field<pwButton>(panel, "pwButton_BD_CriarView"), view =>
+            {
+                Field<pwRadioButton>(view, "rbMultipleTables").Checked = true;
+                Field<pwButton>(view, "pwButton_CriaçãoDeView_Aceitar").PerformClick();
+                Assert.Equal("É necessário criar pelo menos um join.", LastMessage);
+                Assert.True(view.Visible);
+                Field<pwButton>(view, "pwButton_CriaçãoDeView_Cancelar").PerformClick();
+            });
+
+            WizardHost wizard = WizardOn(host, 1);
+            Assert.IsType<DatabaseConnJoinTables>(wizard.Step);
+            Assert.False(wizard.ValidateCurrent());
+            Assert.Equal("É necessário criar pelo menos um relacionamento.", LastMessage);
+        }
+
+        [Fact]
+        public void AnInvalidQueryIsRefusedWithTheDatabaseErrorAndAValidOneIsWritten()
+        {
+            CadastroHost host = Open(null);
+            DatabaseParams panel = host.Panels[0];
+            ExtracaoDataSet.FonteDeDadosRow row = Row(host.PanelDefinition, true);
+            Choose(Field<pwComboBox>(panel, "cmbFileConn"), "origem");
+            Drive<DatabaseCreateView>(Field<pwButton>(panel, "pwButton_BD_CriarView"), view =>
+            {
+                Field<pwRadioButton>(view, "rbSQLQuery").Checked = true;
+                Field<pwMemo>(view, "mSQLQuery").Text = "SELECT NOME FROM NAO_EXISTE";
+                Field<pwButton>(view, "pwButton_CriaçãoDeView_Aceitar").PerformClick();
+                Assert.StartsWith("Consulta SQL inválida. Ocorreu o seguinte erro: ", LastMessage);
+                Assert.Contains("NAO_EXISTE", LastMessage);
+                Field<pwMemo>(view, "mSQLQuery").Text = "SELECT NOME FROM CLIENTE";
+                Field<pwButton>(view, "pwButton_CriaçãoDeView_Aceitar").PerformClick();
+            });
+            panel.GetParametersData(row);
+            Assert.Equal("SELECT NOME FROM CLIENTE", row.BD_Tabela);
+            Assert.Equal(new[] { "CONSULTA_SQL.NOME" }, Fields(panel.GetFieldsList(row)));
+
+            WizardHost wizard = WizardOn(host, 2);
+            MemoEdit query = Field<pwXMemoEdit>(Assert.IsType<DatabaseConnQuery>(wizard.Step), "memSql");
+            query.Controls[0].Text = "SELECT NOME FROM NAO_EXISTE";
+            Field<pwXSimpleButton>(wizard.Step, "pwXSimpleButton1").PerformClick();
+            Assert.StartsWith("Consulta SQL inválida. Ocorreu o seguinte erro: ", LastMessage);
+            query.Controls[0].Text = "SELECT NOME FROM CLIENTE";
+            Assert.True(wizard.ValidateCurrent());
+            Assert.Equal("SELECT NOME FROM CLIENTE", Row(host.WizardDefinition, true).BD_Tabela);
+            Assert.Equal(new[] { "CONSULTA_SQL.NOME" }, Fields(wizard.ConnParams.GetFieldsList()));
+        }
+
+        [Fact]
+        public void AJoinIsNotAddedTwice()
+        {
+            CadastroHost host = Open(null);
+            DatabaseParams panel = host.Panels[0];
+            Choose(Field<pwComboBox>(panel, "cmbFileConn"), "origem");
+            Drive<DatabaseCreateView>(Field<pwButton>(panel, "pwButton_BD_CriarView"), view =>
+            {
+                Field<pwRadioButton>(view, "rbMultipleTables").Checked = true;
+                ScreenJobTests.AddJoin(view, "CLIENTE.ID", "PEDIDO.CLIENTE_ID");
+                ScreenJobTests.AddJoin(view, "CLIENTE.ID", "PEDIDO.CLIENTE_ID");
+                Assert.Equal("Este join já foi acrescentado e não pode ser repetido!", LastMessage);
+                Assert.Equal(1, Field<pwDataGridView>(view, "pwDataGridView_Joins_Joins").Rows.Count);
+                Field<pwButton>(view, "pwButton_CriaçãoDeView_Cancelar").PerformClick();
+            });
+
+            WizardHost wizard = WizardOn(host, 1);
+            AddRelation(wizard.Step);
+            AddRelation(wizard.Step);
+            Assert.Equal("Este relacionamento já foi acrescentado e não pode ser repetido.", LastMessage);
+            Assert.Single(Row(host.WizardDefinition, true).GetJoinRows());
+        }
+
+        [Fact]
+        public void ChangingTheQueryTypeInTheWizardClearsTheChosenTablesAndJoins()
+        {
+            CadastroHost host = Open("assistente");
+            ExtracaoDataSet.FonteDeDadosRow row = Row(host.WizardDefinition, true);
+            WizardHost wizard = WizardOn(host, 0);
+            pwXCheckedListBoxControl tables = Field<pwXCheckedListBoxControl>(wizard.Step, "clbTabelas");
+            tables.SetItemChecked(tables.FindStringExact("CLIENTE"), true);
+            Assert.True(wizard.ValidateCurrent());
+            Assert.Equal("CLIENTE", row.BD_Tabela);
+
+            wizard.GoBack();
+            ChooseQueryType(wizard, 1);
+            Assert.True(wizard.Advance());
+            Assert.True(row.IsBD_TabelaNull());
+            AddRelation(wizard.Step);
+            Assert.True(wizard.ValidateCurrent());
+
+            wizard.GoBack();
+            ChooseQueryType(wizard, 2);
+            Assert.True(wizard.Advance());
+            Assert.Empty(row.GetJoinRows());
+        }
+
+        /// <summary>
+        /// Assistente de origem na sua aba, com a conexão de origem e o tipo de consulta dado, na etapa seguinte.
+        /// </summary>
+        static WizardHost WizardOn(CadastroHost host, int queryType)
+        {
+            WizardHost wizard = ShowWizard(host);
+            Choose(Field<pwXComboBoxEdit>(wizard.ConnParams, "cmbFileConn"), "origem");
+            ChooseQueryType(wizard, queryType);
+            Assert.True(wizard.Advance());
+            return wizard;
+        }
+
+        static WizardHost ShowWizard(CadastroHost host)
+        {
+            WizardHost wizard = host.Wizards[0];
+            host.Tabs.SelectedTab = (TabPage)wizard.Parent;
+            Application.DoEvents();
+            return wizard;
+        }
+
+        /// <summary>
+        /// Clique na opção (0 lista, 1 relacionamento, 2 consulta SQL) do tipo de consulta.
+        /// </summary>
+        static void ChooseQueryType(WizardHost wizard, int queryType)
+        {
+            RadioGroup types = Field<pwXRadioGroup>(wizard.ConnParams, "rdgTipoConsulta");
+            ((RadioButton)types.Controls[0].Controls[queryType]).Checked = true;
+        }
+
+        /// <summary>
+        /// CLIENTE.ID = PEDIDO.CLIENTE_ID nos combos da etapa de relacionamento e "Adicionar".
+        /// </summary>
+        static void AddRelation(object step)
+        {
+            Choose(Field<pwXComboBoxEdit>(step, "cmbTabelasPK"), "CLIENTE");
+            Choose(Field<pwXComboBoxEdit>(step, "cmbCamposPK"), "ID");
+            Choose(Field<pwXComboBoxEdit>(step, "cmbTabelasFK"), "PEDIDO");
+            Choose(Field<pwXComboBoxEdit>(step, "cmbCamposFK"), "CLIENTE_ID");
+            Field<pwXSimpleButton>(step, "pwXSimpleButton1").PerformClick();
+        }
+    }
+}
