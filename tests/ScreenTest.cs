@@ -18,10 +18,8 @@ namespace Zallavel.ETL.Tests
     /// Telas do conector abertas como o cadastro do exemplo (examples/ConnectorScreens) as abre, sobre bancos SQLite
     /// de origem e de destino; as mensagens são gravadas e respondidas com Sim/OK.
     /// </summary>
-    public abstract class ScreenTest : IDisposable
+    public abstract class ScreenTest : FormTest
     {
-        protected readonly SqliteDatabases Databases = new SqliteDatabases();
-        protected readonly ScreenTools Tools = new ScreenTools();
         CadastroHost _host;
 
         protected ScreenTest()
@@ -32,19 +30,13 @@ namespace Zallavel.ETL.Tests
             Databases.Create("destino", @"
                 CREATE TABLE CLIENTE_SP (ID INTEGER PRIMARY KEY, NOME VARCHAR(50));
                 CREATE TABLE PEDIDO_CLIENTE (PEDIDO_ID INTEGER PRIMARY KEY, VALOR NUMERIC);");
-            WindowsProcTools.Current = Tools;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             if (_host != null)
                 _host.Dispose();
-            Databases.Dispose();
-        }
-
-        protected string LastMessage
-        {
-            get { return Tools.Messages.LastOrDefault(); }
+            base.Dispose();
         }
 
         /// <summary>
@@ -61,42 +53,6 @@ namespace Zallavel.ETL.Tests
         protected static ExtracaoDataSet.FonteDeDadosRow Row(ExtracaoDataSet definition, bool isOrigin)
         {
             return ConnectorScreens.DataSource(definition, isOrigin);
-        }
-
-        /// <summary>
-        /// Controle do designer (campo privado) de uma tela.
-        /// </summary>
-        protected static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        /// <summary>
-        /// Clica no botão que abre o diálogo modal do tipo T e conduz o diálogo assim que ele estiver aberto.
-        /// </summary>
-        protected static void Drive<T>(Button opener, Action<T> drive) where T : Form
-        {
-            bool driven = false;
-            EventHandler idle = null;
-            idle = delegate
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null)
-                    return;
-                Application.Idle -= idle;
-                driven = true;
-                drive(dialog);
-            };
-            Application.Idle += idle;
-            opener.PerformClick();
-            Application.Idle -= idle;
-            Xunit.Assert.True(driven, typeof(T).Name + " não foi aberto");
         }
 
         /// <summary>
@@ -126,47 +82,4 @@ namespace Zallavel.ETL.Tests
         }
     }
 
-    /// <summary>
-    /// Serviços do framework nos testes de tela: grava as mensagens e responde Sim/OK; o servidor de extração é o
-    /// substituto (stubs/AppServer), criado no próprio processo.
-    /// </summary>
-    public sealed class ScreenTools : IWindowsProcTools
-    {
-        public ScreenTools()
-        {
-            Messages = new List<string>();
-            ApplicationParams = new ApplicationParams();
-        }
-
-        public List<string> Messages { get; private set; }
-
-        public DialogResult ShowMessage(string message, MessageType type)
-        {
-            Messages.Add(message);
-            return type == MessageType.YesNo || type == MessageType.Question ? DialogResult.Yes : DialogResult.OK;
-        }
-
-        public T DoCheckApplicationServer<T>(BusinessObjectClientInfo info)
-        {
-            return (T)(object)new ExtracaoObject();
-        }
-
-        #region Sessão (não usada pelas telas)
-
-        public string SessionID { get { return "TESTE"; } }
-        public string UserId { get { return "teste"; } }
-        public IZallavelDesktop ZallavelDesktop { get { return null; } }
-        public IAuthenticationInfo AuthenticationInfo { get { return null; } }
-        public object AuthenticationResult { get { return null; } }
-        public int ServerPort { get { return 0; } }
-        public ApplicationParams ApplicationParams { get; private set; }
-        public IScheduler Scheduler { get { return null; } }
-        public object GetCustomerList() { return null; }
-        public void SaveJobParams(string taskId, JobParams jobParams) { }
-        public void Trace(ApplicationParams appParams, Utils.TraceLevels level, string action, string message, string detail) { }
-        public object CreateTransactionByGuid(string guid, object param) { return null; }
-        public void ShowTransaction(Form transaction) { }
-
-        #endregion
-    }
 }

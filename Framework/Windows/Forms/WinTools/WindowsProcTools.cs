@@ -75,7 +75,7 @@ namespace Zallavel.Software.Framework.Windows.Forms.WinTools
 
         #region Mensagens e transações
 
-        public DialogResult ShowMessage(string message, MessageType type)
+        public virtual DialogResult ShowMessage(string message, MessageType type)
         {
             switch (type)
             {
