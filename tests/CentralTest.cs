@@ -1,13 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Zallavel.Software.ETL.EXT.Common.CentralExtracao;
+using Zallavel.Software.ETL.EXT.Common.Extracao;
 using Zallavel.Software.ETL.EXT.Servers;
 using Zallavel.Software.ETL.EXT.Windows.CentralExtracao;
 using Zallavel.Software.Framework.BaseClasses;
@@ -20,7 +23,7 @@ namespace Zallavel.ETL.Tests
     /// </summary>
     public abstract class CentralTest : FormTest
     {
-        protected static readonly string Host = Environment.MachineName.ToUpper();
+        protected static readonly string Host = Environment.MachineName.ToUpper() + ":0";
         protected CentralExtracaoView View;
 
         protected CentralTest()
@@ -56,6 +59,20 @@ namespace Zallavel.ETL.Tests
         protected object Control(string sql)
         {
             return Databases.Execute("etlcontrole", sql);
+        }
+
+        /// <summary>
+        /// Grava, como os cadastros gravam, os parâmetros do sistema remoto (ESP_PARAMS, um ETLParams serializado) e o XML do
+        /// mapeamento (ETM_XML, um ExtracaoDataSet) que o agendamento lê.
+        /// </summary>
+        protected static void SeedExtraction(string espId, ETLParams parameters, string etmId, ExtracaoDataSet mapping)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(stream, parameters);
+                ControlDatabase.Execute("UPDATE ETL_REM_SYS_PARAM SET ESP_PARAMS = @p0 WHERE ESP_ID = @p1", stream.ToArray(), espId);
+            }
+            ControlDatabase.Execute("UPDATE ETL_MAPEAMENTO SET ETM_XML = @p0 WHERE ETM_ID = @p1", mapping.GetXml(), etmId);
         }
 
         /// <summary>

@@ -86,10 +86,13 @@ namespace Zallavel.Software.ETL.EXT.Servers.CentralExtracao
             return panel.Rows.Count > 0 ? panel.Rows[0]["EPP_LOG_RESUMO"].ToString() : string.Empty;
         }
 
+        /// <summary>
+        /// Execuções da interface, a mais recente primeiro (uma linha com as colunas da execução nulas se ela ainda não rodou).
+        /// </summary>
         public DataTable GetInterfaceInfo(string intId)
         {
             return ControlDatabase.Select("INTERFACE", @"SELECT P.TASK_ID, I.INT_NOME, P.IPP_LOG_RESUMO, P.IPP_FREQUENCIA
-                FROM ETL_INTERFACE I INNER JOIN ETL_INTERFACE_PAINEL P ON P.INT_ID = I.INT_ID ORDER BY P.IPP_DATA DESC", Filter("I.INT_ID", intId));
+                FROM ETL_INTERFACE I LEFT JOIN ETL_INTERFACE_PAINEL P ON P.INT_ID = I.INT_ID ORDER BY P.IPP_DATA DESC", Filter("I.INT_ID", intId));
         }
 
         public void RemoveRegPainel(string eppId)

@@ -1,8 +1,8 @@
 // Stands in for DevExpress (the in-bar editor of a BarEditItem): the project's own small replacement built on
-// WinForms controls, not the vendor's code. Spin → NumericUpDown (EditValue decimal), text → TextBox, check → CheckBox,
-// combo → ComboBox, date → DateTimePicker, lookup → ComboBox over DataSource showing DisplayMember (EditValue is the
-// ValueMember value, or the list item itself — a DataRowView — when ValueMember is empty) with one button per Glyph
-// EditorButton raising RepositoryItemLookUpEdit.ButtonClick.
+// WinForms controls, not the vendor's code. Spin → NumericUpDown (EditValue decimal), text → TextBox (value posted when
+// the user leaves it or presses Enter), check → CheckBox, combo → ComboBox, date → DateTimePicker, lookup → ComboBox
+// over DataSource showing DisplayMember (EditValue is the ValueMember value, or the list item itself — a DataRowView —
+// when ValueMember is empty) with one button per Glyph EditorButton raising RepositoryItemLookUpEdit.ButtonClick.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -80,7 +80,14 @@ namespace DevExpress.XtraBars
             else
             {
                 TextBox text = new TextBox();
-                text.TextChanged += (s, e) => OnUserChanged(text.Text);
+                text.Validated += (s, e) => PostText(text);
+                text.KeyDown += (s, e) =>
+                {
+                    if (e.KeyCode == Keys.Enter)
+                    {
+                        PostText(text);
+                    }
+                };
                 _input = text;
             }
             _input.Dock = DockStyle.Fill;
@@ -171,6 +178,15 @@ namespace DevExpress.XtraBars
             if (!_showing)
             {
                 _item.SetEditValue(value, this);
+            }
+        }
+
+        private void PostText(TextBox text)
+        {
+            if (text.Modified)
+            {
+                text.Modified = false;
+                OnUserChanged(text.Text);
             }
         }
 

@@ -27,8 +27,9 @@ namespace Zallavel.Software.Framework.Windows.Forms.WinTools
             ContextManager.Principal = new GenericPrincipal(new GenericIdentity(UserId),
                 roles.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(r => r.Trim()).ToArray());
             ZallavelDesktop = new ZallavelDesktopInfo { DesktopType = ZallavelDesktopType.ZallavelStandardDesktop };
-            AuthenticationInfo = new AuthenticationInfo { FrameworkHost = Environment.MachineName, ClientAddress = Environment.MachineName };
             ServerPort = Convert.ToInt32(ConfigurationManager.AppSettings["ServerPort"] ?? "0");
+            // o framework roda na própria estação: o host do framework é o endereço do cliente com a porta do servidor
+            AuthenticationInfo = new AuthenticationInfo { FrameworkHost = Environment.MachineName + ":" + ServerPort, ClientAddress = Environment.MachineName };
             ApplicationParams = new ApplicationParams();
             ApplicationParams.Add("SESSIONID", SessionID);
             ApplicationParams.Add("USR_ID", UserId);

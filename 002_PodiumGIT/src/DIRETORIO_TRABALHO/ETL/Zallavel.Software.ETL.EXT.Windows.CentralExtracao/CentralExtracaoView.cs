@@ -203,8 +203,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         List<string> pathList = new List<string>();
                         foreach (DataRow dataRow in dataTable.Rows)
                         {
-                            var path = folderDialog.SelectedPath + string.Format("\\{0}_{1}.pdf", dataRow["ETM_CODIGO"],
-                                dataRow["ETM_VERSION"]);
+                            var path = Path.Combine(folderDialog.SelectedPath, string.Format("{0}_{1}.pdf", dataRow["ETM_CODIGO"],
+                                dataRow["ETM_VERSION"]));
                             if (!pathList.Contains(path))
                             {
                                 pathList.Add(path);

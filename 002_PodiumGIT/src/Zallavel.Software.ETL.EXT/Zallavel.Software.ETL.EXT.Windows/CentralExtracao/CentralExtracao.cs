@@ -190,7 +190,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             crcETLSysParam.BusinessObjectClientInfo.MetadataOnly = false;
             crcETLSysParam.BusinessObjectClientInfo.OnDemand = false;
             ParameterList parameterList = new ParameterList();
-            parameterList.AddParameter("ETL_REM_SYS_PARAM.ERS_ID", Operator.Equal, _idSistemaRemoto, Condition.OR);
+            parameterList.AddParameter("ETL_REM_SYS_PARAM.ERS_ID", Operator.Equal, _idSistemaRemoto, Condition.AND);
             parameterList.AddParameter("ETL_REM_SYS_PARAM.ETM_ID", Operator.Equal, _idMapeamento, Condition.AND);
             crcETLSysParam.BusinessObjectClientInfo.ParameterList = parameterList;
             _dtSisRemParams = crcETLSysParam.Open().Tables["ETL_REM_SYS_PARAM"];
@@ -251,6 +251,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 _idMapeamento = mp.Id;
                 _codgoMapeamento = mp.Codigo;
                 _idTipoConexao = mp.Id_Tipo;
+                _conexao = mp.Conexao;
                 _intId = mp.IntId;
             }
             _gridViewLog = sender as GridView;
@@ -384,6 +385,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         _CellColorHelper.SetCellColor(grid.FocusedRowHandle, grid.Columns[1],
                             System.Drawing.ColorTranslator.FromHtml("#000000"), 1);
                         _CellColorHelper.SetCellColor(grid.FocusedRowHandle, grid.Columns[2],
+                            System.Drawing.ColorTranslator.FromHtml("#000000"), 1);
+                        _CellColorHelper.SetCellColor(grid.FocusedRowHandle, grid.Columns[3],
                             System.Drawing.ColorTranslator.FromHtml("#000000"), 1);
                     }
 

@@ -90,7 +90,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao.UserControl
 
                         if (drv.Row.Table.Columns.Contains("DefaultValue") && drv["DefaultValue"] != System.DBNull.Value)
                         {
-                            DataView dvTr = _dsExtraction.Tables["Transformação"].AsDataView();
+                            DataView dvTr = new DataView(_dsExtraction.Tables["Transformação"]);
                             dvTr.RowFilter = string.Format("formulaMapeamento = false and nome = '{0}'", drv["DefaultValue"].ToString().Replace("'", "''"));
 
                             operador = ((drv["DefaultOperator"].ToString().Trim() == "(") || (drv["DefaultOperator"].ToString().Trim() == ")")) ? "=" : drv["DefaultOperator"];

@@ -112,6 +112,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     this.sspBottom.Items["tssMessage"].Text = "";
                     this.sspBottom.Refresh();
                     this.Cursor = Cursors.Default;
+                    _procesTask = false;
                     return;
                 }
 
