@@ -18,7 +18,7 @@ namespace Zallavel.Software.ETL.EXT.Servers
         public DataSet Open(BusinessObjectClientInfo info)
         {
             DataTable table = info.BusinessObject == "ETL_PAINEL_PROCESSO"
-                ? new Common.CentralExtracao.CentralExtracao().ETL_PAINEL_PROCESSO.Clone()
+                ? new Common.CentralExtracao.CentralExtracao.ETL_PAINEL_PROCESSODataTable()
                 : new DataTable(info.BusinessObject);
             string sql = info.BusinessObject == "ETL_REM_SYS_PARAM"
                 ? @"SELECT ETL_REM_SYS_PARAM.ESP_ID, ETL_REM_SYS_PARAM.ERS_ID, ETL_REM_SYS_PARAM.ETM_ID, ETL_REM_SYS_PARAM.ESP_PARAMS,
