@@ -10,6 +10,7 @@ using Xunit;
 using Zallavel.Software.ETL.EXT.Common.CentralExtracao;
 using Zallavel.Software.ETL.EXT.Common.Extracao;
 using Zallavel.Software.ETL.EXT.Servers;
+using Zallavel.Software.ETL.EXT.Windows.CentralExtracao;
 using Zallavel.Software.ETL.EXT.Windows.CentralExtracao.UserControl;
 using Zallavel.Software.Framework.BaseClasses;
 using Zallavel.Software.Framework.Windows.Classes.Components;
@@ -75,7 +76,7 @@ namespace Zallavel.ETL.Tests
             Assert.Equal(StatusJob.Aguardando, run.Status);
             Assert.StartsWith("Executada por: '" + Environment.UserName + "' - Tarefa Agendada - Frequência: Todo dia", run.Log);
             Assert.Equal("P2|2", Control("SELECT ESP_ID || '|' || EPP_FREQUENCIA FROM ETL_PAINEL_PROCESSO WHERE EPP_ID = '" + run.Id + "'"));
-            Assert.Equal("2|1|0", Control("SELECT SCD_SCHEDULETYPE || '|' || SCD_SCHEDULE || '|' || SCD_TASKSTATUS FROM PWF_SCHEDULER WHERE SCD_TASKID = '" + run.TaskId + "'"));
+            Assert.Equal("2|1|1", Control("SELECT SCD_SCHEDULETYPE || '|' || SCD_SCHEDULE || '|' || SCD_TASKSTATUS FROM PWF_SCHEDULER WHERE SCD_TASKID = '" + run.TaskId + "'"));
             JobParams job = SavedJob(run.TaskId);
             Assert.Equal(new object[] { "M2", "P2", "origem", "destino" }, new[] { "IdExtraction", "IdSisRemParam", "ConnectionSource", "ConnectionDest" }.Select(p => job.FindParam(p).Value));
         }
@@ -89,7 +90,7 @@ namespace Zallavel.ETL.Tests
             Click("btnProcessoSuspender");
 
             Assert.Equal(StatusJob.Pausado, Systems[0].Mapeamentos[0].Logs[0].Status);
-            Assert.Equal("9", Control("SELECT SCD_TASKSTATUS FROM PWF_SCHEDULER WHERE SCD_TASKID = 'T2'").ToString());
+            Assert.Equal("6", Control("SELECT SCD_TASKSTATUS FROM PWF_SCHEDULER WHERE SCD_TASKID = 'T2'").ToString());
             Assert.Equal("Tarefa sendo suspensa", Control("SELECT EPP_LOG_RESUMO FROM ETL_PAINEL_PROCESSO WHERE EPP_ID = 'E2'"));
         }
 
@@ -252,6 +253,39 @@ namespace Zallavel.ETL.Tests
 
             Assert.Equal("Não é possível remover a tarefa poís ela está em Execução.", LastMessage);
             Assert.Equal(1L, Control("SELECT COUNT(*) FROM ETL_PAINEL_PROCESSO WHERE EPP_ID = 'E1'"));
+            Assert.Equal(" ", Designer<StatusStrip>("sspBottom").Items["tssMessage"].Text);
+        }
+
+        [Fact]
+        public void AfterSchedulingAndSuspendingThePollSeesNoChange()
+        {
+            Open();
+            OpenScheduling(0, 1);
+            Click("btnProcessoProcessar2");
+            Poll();
+            Assert.False(Poll());
+
+            ClickCell(Runs(0, 0), 0, "Log");
+            Click("btnProcessoSuspender");
+
+            Assert.False(Poll());
+        }
+
+        [Fact]
+        public void ATaskOfAnotherServerIsNotFoundByThisServersScheduler()
+        {
+            Control("UPDATE PWF_SCHEDULER SET SCD_TASKOWNER = 'OUTRO'");
+            Open();
+            ClickCell(Runs(0, 0), 0, "Log");
+            Click("btnProcessoSuspender");
+            Assert.Equal("Esta Tarefa não pode ser Suspensa, pois não foi localizada na lista de Tarefas deste Servidor.", LastMessage);
+
+            Tools.Answer = DialogResult.No;
+            ClickCell(Runs(0, 0), 1, "Log");
+            Click("btnProcessoReprocessar");
+
+            Assert.StartsWith("Esta Tarefa não pode ser Reprocessada, pois não foi localizada na lista de Tarefas deste Servidor.", LastMessage);
+            Assert.Equal(2L, Control("SELECT SCD_TASKSTATUS FROM PWF_SCHEDULER WHERE SCD_TASKID = 'T2'"));
         }
 
         #endregion
@@ -276,6 +310,14 @@ namespace Zallavel.ETL.Tests
                 mapping.Tables["Filtragem"].Rows.Add(null, filter[0], filter[1], filter[3], filter[2], filter[4], filter[5] == "Origem", 0);
             }
             return mapping;
+        }
+
+        /// <summary>
+        /// Uma verificação da atualização automática: o status de alguma tarefa mudou desde a última carga da lista?
+        /// </summary>
+        bool Poll()
+        {
+            return (bool)typeof(CentralExtracaoView).GetMethod("AlterouStatusJob", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(View, null);
         }
 
         GridView Runs(int system, int mapping)

@@ -129,6 +129,19 @@ namespace Zallavel.ETL.Tests
         }
 
         [Fact]
+        public void AConfigurationThatCannotBeWrittenIsNotSaved()
+        {
+            Open();
+            Designer<BarEditItem>("barErrorLimite").EditValue = "2000";
+            Control("DROP TABLE ETL_SCHEDULER_PARAM");
+
+            Click("btConfigSalvar");
+
+            Assert.Equal("Não foi possível salvar as Configurações!", LastMessage);
+            Assert.True(Designer<BarItem>("btConfigSalvar").Enabled);
+        }
+
+        [Fact]
         public void TheAdministratorExportsTheLayoutPdfsOfTheMappingsToTheChosenFolder()
         {
             OpenAsAdministrator();

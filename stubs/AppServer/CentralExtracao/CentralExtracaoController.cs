@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -135,11 +136,18 @@ namespace Zallavel.Software.ETL.EXT.Servers.CentralExtracao
         public bool AtualizaConfiguracoesETL(int errorLimit, int oracleBatchSize, int numDias, int timeOutSap)
         {
             const string sql = "INSERT OR REPLACE INTO ETL_SCHEDULER_PARAM (ESP_PARAMNAME, ESP_VALUE) VALUES (@p0, @p1)";
-            ControlDatabase.Execute(sql, "ETL_ERROR_LIMIT", errorLimit.ToString());
-            ControlDatabase.Execute(sql, "ETL_ORACLE_BATCHSIZE", oracleBatchSize.ToString());
-            ControlDatabase.Execute(sql, "NUM_EXEC_EXT", numDias.ToString());
-            ControlDatabase.Execute(sql, "ETL_SAP_TIMEOUT", timeOutSap.ToString());
-            return true;
+            try
+            {
+                ControlDatabase.Execute(sql, "ETL_ERROR_LIMIT", errorLimit.ToString());
+                ControlDatabase.Execute(sql, "ETL_ORACLE_BATCHSIZE", oracleBatchSize.ToString());
+                ControlDatabase.Execute(sql, "NUM_EXEC_EXT", numDias.ToString());
+                ControlDatabase.Execute(sql, "ETL_SAP_TIMEOUT", timeOutSap.ToString());
+                return true;
+            }
+            catch (DbException)
+            {
+                return false;
+            }
         }
 
         public DataTable GetAllPDFsMappings()

@@ -1,7 +1,8 @@
-// Stand-in for the framework scheduler server (not rebuilt): keeps the tasks, their status and log in the
-// ETL control database; it does not run the extractions (the extraction engine is not part of this code).
+// Stand-in for the framework scheduler server (not rebuilt): keeps this server's tasks and their status in the
+// ETL control database; it does not run the extractions nor write their log (the extraction engine is not part of this code).
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -11,35 +12,38 @@ using Zallavel.Software.Framework.Windows.Forms.BaseInterfaces;
 namespace Zallavel.Software.ETL.EXT.Servers.Scheduler
 {
     /// <summary>
-    /// Agendador: tarefas em PWF_SCHEDULER (status 0..10 em SCD_TASKSTATUS), log em PWF_SCHEDULER_LOG,
-    /// parâmetros de execução em PWF_SCHEDULER_PARAMS.
+    /// Agendador deste servidor: as tarefas de PWF_SCHEDULER cujo dono (SCD_TASKOWNER) é esta máquina:porta (appSettings
+    /// ServerPort, padrão 0), com o status 0..10 em SCD_TASKSTATUS; parâmetros de execução em PWF_SCHEDULER_PARAMS.
+    /// Sem o motor de extração, a tarefa fica no status que a sua execução (ETL_PAINEL_PROCESSO) recebeu.
     /// </summary>
     public class SchedulerService : IScheduler, IJobParamsStorage
     {
         const int Agendada = 0;
-        const int Suspensa = 9;
+        const int SendoSuspensa = 6;
         const int AguardandoExecucao = 8;
+
+        static readonly string Servidor = (Environment.MachineName + ":" + (ConfigurationManager.AppSettings["ServerPort"] ?? "0")).ToUpper();
 
         public void AddTaskToScheduler(SchedulerJob job)
         {
             job.Scd_Id = Guid.NewGuid().ToString().ToUpper();
             ControlDatabase.Execute(@"INSERT INTO PWF_SCHEDULER (SCD_ID, SCD_TASKID, SCD_TASKNAME, SCD_TASKDESC, USR_ID, SCD_SYSTEMNAME, SCD_BUSINESSOBJECT,
                     SCD_USERINFO, SCD_TASKOWNER, SCD_SCHEDULETYPE, SCD_SCHEDULEDATE, SCD_SCHEDULETIME, SCD_SCHEDULE, SCD_TASKSTATUS, TRA_ID, SCD_SAVEDEFAULTLOGINFO)
-                VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15)",
+                VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12,
+                    COALESCE((SELECT EPP_STATUS FROM ETL_PAINEL_PROCESSO WHERE TASK_ID = @p1), @p13), @p14, @p15)",
                 job.Scd_Id, job.Scd_TaskId, job.Scd_TaskName, job.Scd_TaskDesc, job.Usr_Id, job.Scd_SystemName, job.Scd_BusinessObject,
                 job.Scd_UserInfo, job.Scd_TaskOwner, (int)job.Scd_ScheduleType, job.Scd_ScheduleDate, job.Scd_ScheduleTime, (int)job.Scd_Schedule,
                 job.Scd_Schedule == SchedulerJob.Schedule.RunImmediatelly ? AguardandoExecucao : Agendada, job.Tra_Id, job.SaveDefaultLogInfo);
-            Log(job.Scd_TaskId, string.Format("Tarefa agendada para {0:dd/MM/yyyy HH:mm}", job.Scd_ScheduleDate));
         }
 
         public SchedulerJob GetTask(string taskId)
         {
-            return ReadTask(taskId);
+            return ReadTask(taskId, Servidor);
         }
 
         public SchedulerJob GetTaskById(string taskId)
         {
-            return ReadTask(taskId);
+            return ReadTask(taskId, Servidor);
         }
 
         /// <summary>
@@ -48,7 +52,7 @@ namespace Zallavel.Software.ETL.EXT.Servers.Scheduler
         public Dictionary<string, object> GetTaskStatus(string taskId)
         {
             Dictionary<string, object> status = new Dictionary<string, object>();
-            DataTable task = SelectTask(taskId);
+            DataTable task = SelectTask(taskId, Servidor);
             if (task.Rows.Count > 0)
             {
                 foreach (DataColumn column in task.Columns)
@@ -58,14 +62,17 @@ namespace Zallavel.Software.ETL.EXT.Servers.Scheduler
             return status;
         }
 
+        /// <summary>
+        /// A tarefa fica "sendo suspensa" até que o motor de extração a pare.
+        /// </summary>
         public void SuspendTask(string taskId)
         {
-            SetStatus(taskId, Suspensa, "Tarefa suspensa");
+            SetStatus(taskId, SendoSuspensa);
         }
 
         public void RestartTask(string taskId)
         {
-            SetStatus(taskId, Agendada, "Tarefa reagendada");
+            SetStatus(taskId, Agendada);
         }
 
         public void RemoveTask(string taskId)
@@ -83,30 +90,26 @@ namespace Zallavel.Software.ETL.EXT.Servers.Scheduler
             }
         }
 
-        void SetStatus(string taskId, int status, string message)
+        static void SetStatus(string taskId, int status)
         {
             ControlDatabase.Execute("UPDATE PWF_SCHEDULER SET SCD_TASKSTATUS = @p0 WHERE SCD_TASKID = @p1", status, taskId);
-            Log(taskId, message);
         }
 
-        static void Log(string taskId, string message)
-        {
-            ControlDatabase.Execute("INSERT INTO PWF_SCHEDULER_LOG (SCD_TASKID, SCL_DATE, SCL_MESSAGE) VALUES (@p0, @p1, @p2)", taskId, DateTime.Now, message);
-        }
-
-        static DataTable SelectTask(string taskId)
+        static DataTable SelectTask(string taskId, string owner)
         {
             ParameterList filters = new ParameterList();
-            filters.AddParameter("SCD_TASKID", Operator.Equal, taskId, Condition.None);
+            filters.AddParameter("SCD_TASKID", Operator.Equal, taskId, Condition.AND);
+            if (owner != null)
+                filters.AddParameter("SCD_TASKOWNER", Operator.Equal, owner, Condition.AND);
             return ControlDatabase.Select("PWF_SCHEDULER", "SELECT * FROM PWF_SCHEDULER", filters);
         }
 
         /// <summary>
-        /// A tarefa gravada (null se não existe).
+        /// A tarefa gravada, de qualquer servidor ou só do informado (null se não existe).
         /// </summary>
-        public static SchedulerJob ReadTask(string taskId)
+        public static SchedulerJob ReadTask(string taskId, string owner = null)
         {
-            DataTable task = SelectTask(taskId);
+            DataTable task = SelectTask(taskId, owner);
             if (task.Rows.Count == 0)
                 return null;
             DataRow row = task.Rows[0];

@@ -464,20 +464,31 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     if (job.Scd_TaskStatus == SchedulerJob.ScheduleStatus.ExecutionStarted)
                     {
                         pwMessageBox.Show("Não é possível remover a tarefa poís ela está em Execução.", MessageType.Warning);
-                        _procesTask = false; Cursor = Cursors.Default; return;
+                        _procesTask = false;
+                        Cursor = Cursors.Default;
+                        sspBottom.Items["tssMessage"].Text = " ";
+                        return;
                     } 
                     else if (job.Scd_TaskStatus == SchedulerJob.ScheduleStatus.Waiting)
                     {
                         //se o status for Pendente (Tarefa Agendada) Muda uma mensagem informando e confirma a remoção
                         if (pwMessageBox.Show("A tarefa possui um agendamento deseja continuar com a Exclusão?", MessageType.YesNo) != DialogResult.Yes)
                         {
-                            _procesTask = false; Cursor = Cursors.Default; return;
+                            _procesTask = false;
+                            Cursor = Cursors.Default;
+                            sspBottom.Items["tssMessage"].Text = " ";
+                            return;
                         }
                     }
                 }
                 else if(_log.Status == StatusJob.Pending &&
                     !(pwMessageBox.Show("A tarefa possui um agendamento deseja continuar com a Exclusão?", MessageType.YesNo) == DialogResult.Yes))
-                { _procesTask = false; Cursor = Cursors.Default; return; }
+                {
+                    _procesTask = false;
+                    Cursor = Cursors.Default;
+                    sspBottom.Items["tssMessage"].Text = " ";
+                    return;
+                }
 
                 if (!string.IsNullOrEmpty(_processId))
                 {
