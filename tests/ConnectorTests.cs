@@ -132,22 +132,42 @@ namespace Zallavel.ETL.Tests
         }
 
         [Fact]
-        public void BatchControlMarksTheSourceRowsAndThenFlagsThemProcessed()
+        public void BatchControlCopiesOnlyTheMarkedBatchFlagsItAndRemovesItFromTheSource()
         {
+            _databases.Execute("origem", "UPDATE CLIENTE SET LOTE = 'ANTERIOR', CTRL = '2' WHERE ID = 4");
             ExtracaoDataSet.FonteDeDadosRow source = DataSource(true, "origem", "CLIENTE");
             source.BD_ControleLote = true;
+            source.BD_GUIDField = "LOTE";
             source.BD_ControleRegsMortos = true;
-            source["BD_GUIDField"] = "LOTE";
-            source["BD_ControlField"] = "CTRL";
-            _databases.Execute("origem", "UPDATE CLIENTE SET LOTE = 'OUTRO', CTRL = '2' WHERE ID = 4");
-            ETLDatabaseConnector connector = new ETLDatabaseConnector { DataAccess = new ETLServerDataAccess() };
-            connector.Setup(source, true, Params());
+            source.BD_ControlField = "CTRL";
+            JobParams jobParams = Params();
+            jobParams.AddJobParam(new JobParam { Name = "RemoveSourceData", Value = true });
+            object flagged = null;
+            Action<string> log = message =>
+            {
+                _log.Add(message);
+                if (message == "Registros processados marcados")
+                    flagged = _databases.Execute("origem", "SELECT group_concat(ID) FROM CLIENTE WHERE CTRL = '2' AND LOTE <> 'ANTERIOR'");
+            };
 
-            connector.doBeforeExtraction(null);
-            Assert.Equal(3L, _databases.Execute("origem", "SELECT COUNT(*) FROM CLIENTE WHERE LOTE IS NOT NULL AND LOTE <> 'OUTRO' AND CTRL = '1'"));
+            long copied = RunExtraction.Copy(source, DataSource(false, "destino", "CLIENTE_COPIA"), jobParams, new ParameterList(), log);
 
-            connector.doAfterStep(null);
-            Assert.Equal(4L, _databases.Execute("origem", "SELECT COUNT(*) FROM CLIENTE WHERE CTRL = '2'"));
+            Assert.Equal(3, copied);
+            Assert.Contains("Registros na origem: 3", _log);
+            Assert.Equal("Ana,Bruno,Carla", Destination("SELECT group_concat(NOME) FROM (SELECT NOME FROM CLIENTE_COPIA ORDER BY ID)"));
+            Assert.Equal("1,2,3", flagged);
+            Assert.Equal("Davi", _databases.Execute("origem", "SELECT group_concat(NOME) FROM CLIENTE"));
+        }
+
+        [Fact]
+        public void BatchControlOnAnSqlQueryMarksTheTableItsFromClauseEndsWith()
+        {
+            _databases.Execute("origem", "UPDATE CLIENTE SET LOTE = 'ANTERIOR' WHERE ID = 4");
+            ExtracaoDataSet.FonteDeDadosRow source = DataSource(true, "origem", "SELECT ID, NOME, UF FROM CLIENTE");
+            source.BD_ControleLote = true;
+            source.BD_GUIDField = "LOTE";
+
+            Assert.Equal(3, RunExtraction.Copy(source, DataSource(false, "destino", "CLIENTE_COPIA"), Params(), new ParameterList(), _log.Add));
         }
 
         [Fact]

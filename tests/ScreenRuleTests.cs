@@ -27,6 +27,14 @@ namespace Zallavel.ETL.Tests
             Choose(Field<pwComboBox>(panel, "cmbFileConn"), "origem");
             Assert.False(panel.ValidateParameters());
             Assert.Equal("É necessário escolher uma tabela ou definir uma view.", LastMessage);
+            Choose(Field<pwComboBox>(host.Panels[1], "cmbFileConn"), "destino");
+            Drive<DatabaseChooseTable>(Field<pwButton>(host.Panels[1], "pwButton_BD_CriarView"), dialog =>
+            {
+                Field<pwButton>(dialog, "pwButton_EscolhaDeTabela_Aceitar").PerformClick();
+                Assert.Equal("É necessário selecionar uma tabela", LastMessage);
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Field<pwButton>(dialog, "pwButton_EscolhaDeTabela_Cancelar").PerformClick();
+            });
 
             WizardHost wizard = ShowWizard(host);
             Assert.False(wizard.Advance());

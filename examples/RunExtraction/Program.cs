@@ -1,9 +1,10 @@
 // Exemplo: a parte do motor de extração (ExtracaoServerJob, servidor não reconstruído) que aciona o
 // ETLDatabaseConnector: copia as linhas de uma tabela, de um join ou de uma consulta SQL, com filtros,
-// para uma tabela de destino.
+// para uma tabela de destino; com controle de lote, só o lote marcado, e remove da origem o que copiou.
 //
 //   mono RunExtraction.exe <pasta de conexões> <conexão origem> <tabela | t1,t2 | SELECT ...> <conexão destino> <tabela destino>
 //       [--join TabelaPK.CampoPK=TabelaFK.CampoFK] [--filter "CAMPO OPERADOR VALOR"] [--update]
+//       [--lote CAMPO_LOTE[,CAMPO_CONTROLE]] [--remove]
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,7 +21,7 @@ namespace Zallavel.Software.ETL.EXT.Examples
         {
             if (args.Length < 5)
             {
-                Console.Error.WriteLine("uso: RunExtraction <pasta de conexões> <conexão origem> <tabela|t1,t2|SELECT ...> <conexão destino> <tabela destino> [--join PK.campo=FK.campo] [--filter \"CAMPO OP VALOR\"] [--update]");
+                Console.Error.WriteLine("uso: RunExtraction <pasta de conexões> <conexão origem> <tabela|t1,t2|SELECT ...> <conexão destino> <tabela destino> [--join PK.campo=FK.campo] [--filter \"CAMPO OP VALOR\"] [--update] [--lote CAMPO_LOTE[,CAMPO_CONTROLE]] [--remove]");
                 return 2;
             }
             EnvironmentInformation.ConnectionsFolder = args[0];
@@ -46,6 +47,10 @@ namespace Zallavel.Software.ETL.EXT.Examples
                 }
                 else if (args[i] == "--filter")
                     AddFilter(filters, args[++i]);
+                else if (args[i] == "--lote")
+                    SetBatchControl((ExtracaoDataSet.FonteDeDadosRow)source, args[++i].Split(','));
+                else if (args[i] == "--remove")
+                    jobParams.AddJobParam(new JobParam { Name = "RemoveSourceData", Value = true });
             }
 
             long copied = Copy(source, target, jobParams, filters, Console.WriteLine);
@@ -54,7 +59,8 @@ namespace Zallavel.Software.ETL.EXT.Examples
         }
 
         /// <summary>
-        /// Ciclo do motor: Setup, contagem, marcação de lote, leitura, mapeamento por nome de campo, gravação, fechamento.
+        /// Ciclo do motor: Setup, marcação de lote, contagem, leitura (só o lote, com controle de lote), mapeamento por nome
+        /// de campo, gravação, marcação dos processados, remoção dos dados da origem (RemoveSourceData), fechamento.
         /// </summary>
         public static long Copy(DataRow source, DataRow target, JobParams jobParams, ParameterList filters, Action<string> log)
         {
@@ -65,12 +71,14 @@ namespace Zallavel.Software.ETL.EXT.Examples
             destination.LogMethod += logMethod;
 
             origin.Setup(source, true, jobParams);
+            if (ETLDataUtils.GetBooleanValue(source["BD_ControleLote"]))
+                filters.AddParameter(source["BD_GUIDField"].ToString(), Operator.Equal, "<<GUID>>", Condition.And);
             origin.Filters = filters;
             destination.Setup(target, false, jobParams);
 
+            origin.doBeforeExtraction(null);
             bool onlyHeader;
             log(string.Format("Registros na origem: {0}", origin.TotalRegistrosOrigem(out onlyHeader)));
-            origin.doBeforeExtraction(null);
 
             DataTable rows = destination.GetDestinationStructure(string.Empty, true);
             using (DbDataReader reader = origin.ReadData())
@@ -92,6 +100,9 @@ namespace Zallavel.Software.ETL.EXT.Examples
             long count = rows.Rows.Count;
             destination.SaveData(rows);
             origin.doAfterStep(null);
+            JobParam removeSourceData = jobParams.FindParam("RemoveSourceData");
+            if (removeSourceData != null && Convert.ToBoolean(removeSourceData.Value))
+                origin.RemoveData();
             origin.Close();
             destination.Close();
             return count;
@@ -107,6 +118,19 @@ namespace Zallavel.Software.ETL.EXT.Examples
             row["tabelaFonteDeDadosIdFK"] = stage["Id"];
             definition.FonteDeDados.Rows.Add(row);
             return row;
+        }
+
+        /// <summary>
+        /// Controle de lote da origem, como o painel do conector o grava: campo do lote e, se informado, campo de controle
+        /// (registros processados).
+        /// </summary>
+        static void SetBatchControl(ExtracaoDataSet.FonteDeDadosRow source, string[] fields)
+        {
+            source.BD_ControleLote = true;
+            source.BD_GUIDField = fields[0].Trim();
+            source.BD_ControleRegsMortos = fields.Length > 1;
+            if (fields.Length > 1)
+                source.BD_ControlField = fields[1].Trim();
         }
 
         static string Table(string qualifiedField)

@@ -85,6 +85,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             {
                 WindowsProcTools.ShowMessage("É necessário selecionar uma tabela", MessageType.Error);
                 pwListBox_EscolhaDeTabela.Focus();
+                return;
             }
 
             _tableName = string.Empty;

@@ -657,7 +657,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                     {
                         int index = _tableNames[0].ToUpper().IndexOf(" FROM ") + 6;
                         updateTableName = fromClause.Substring(index);
-                        updateTableName = updateTableName.Trim().Remove(updateTableName.IndexOf(' ')).Trim(); // obtem apenas o nome da tabela
+                        updateTableName = updateTableName.Trim().Split(' ')[0].Trim(); // obtem apenas o nome da tabela
                     }
                     else
                         updateTableName = fromClause;
