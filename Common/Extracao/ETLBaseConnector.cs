@@ -92,10 +92,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Extracao
         void SaveData(DataTable dtDestination);
         void RemoveData();
         void Close();
-        IETLConnector Clone();
-        bool SupportsMultiThreading();
         bool SupportsMultipleResultSetsSource();
-        bool SupportsMultipleResultSetsTarget();
     }
 
     public interface IETLFormulaConnector

@@ -31,15 +31,11 @@ namespace Zallavel.Software.ETL.EXT.Common.Extracao
             DataTable filtragem = AddTable(new DataTable("Filtragem"), "TabelaEntrada", "CampoEntrada", "DefaultValue", "DefaultOperator", "DefaultCondition");
             filtragem.Columns.Add("SourceFilter", typeof(bool)).DefaultValue = true;
             AddChild(tabela, filtragem, "TabelaFiltragem");
-            TableFields = new TableFieldsDataTable();
-            Tables.Add(TableFields);
         }
 
         public FonteDeDadosDataTable FonteDeDados { get; private set; }
 
         public JoinDataTable Join { get; private set; }
-
-        public TableFieldsDataTable TableFields { get; private set; }
 
         #region Montagem das tabelas
 

@@ -4,12 +4,10 @@
 // LevelTree. A click focuses the row in its (detail) view and raises that view's FocusedRowChanged, RowCellClick and
 // Click; a click on [+]/[-] expands or collapses. RowStyle / RowCellStyle appearances are applied and CustomDrawCell
 // is raised for every painted cell. Bound to a BindingSource, the focused row and BindingSource.Current follow each
-// other. A cell of an editable column (OptionsBehavior.Editable, AllowEdit, not ReadOnly) is edited in place.
+// other.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -38,7 +36,6 @@ namespace DevExpress.XtraGrid
         {
             public DisplayRow Row;
             public GridColumn Column;
-            public Rectangle CellBounds;
             public bool OnExpander;
             public bool OnMainHeader;
         }
@@ -70,10 +67,6 @@ namespace DevExpress.XtraGrid
         private bool _syncingPosition;
         private GridView _pressedView;
         private int _pressedRowHandle;
-        private Control _editor;
-        private GridView _editView;
-        private int _editRowHandle;
-        private GridColumn _editColumn;
 
         #endregion
 
@@ -555,7 +548,6 @@ namespace DevExpress.XtraGrid
                 if (cell.Value.Contains(pt))
                 {
                     hit.Column = cell.Key;
-                    hit.CellBounds = cell.Value;
                     return;
                 }
             }
@@ -767,7 +759,6 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            CommitEditor();
             Focus();
             _pressedView = null;
             HitResult hit = HitTest(e.Location);
@@ -814,10 +805,6 @@ namespace DevExpress.XtraGrid
                 view.RaiseRowCellClick(new RowCellClickEventArgs(new Utils.DXMouseEventArgs(e.Button, 1, e.X, e.Y, 0), handle, hit.Column));
             }
             view.RaiseClick();
-            if (e.Button == MouseButtons.Left && hit.Column != null && IsEditable(view, handle, hit.Column))
-            {
-                BeginEdit(view, handle, hit.Column, hit.CellBounds);
-            }
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
@@ -867,7 +854,6 @@ namespace DevExpress.XtraGrid
             {
                 UpdateScrollBar();
             }
-            CommitEditor();
         }
 
         private void FocusRow(GridView view, int handle)
@@ -879,106 +865,6 @@ namespace DevExpress.XtraGrid
             {
                 Invalidate();
             }
-        }
-
-        #endregion
-
-        #region Edição na célula
-
-        private static bool IsEditable(GridView view, int handle, GridColumn column)
-        {
-            if (!view.OptionsBehavior.Editable || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly)
-            {
-                return false;
-            }
-            object row = view.GetRow(handle);
-            object value = GridView.GetFieldValue(row, column.FieldName);
-            if (row == null || value is Image || value is IList)
-            {
-                return false;
-            }
-            DataRowView rowView = row as DataRowView;
-            if (rowView != null)
-            {
-                DataColumn dataColumn = rowView.DataView.Table.Columns[column.FieldName];
-                return dataColumn != null && !dataColumn.ReadOnly;
-            }
-            PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(column.FieldName, true);
-            return property != null && !property.IsReadOnly;
-        }
-
-        private void BeginEdit(GridView view, int handle, GridColumn column, Rectangle bounds)
-        {
-            object value = view.GetRowCellValue(handle, column);
-            RepositoryItemComboBox comboItem = column.ColumnEdit as RepositoryItemComboBox;
-            Control editor;
-            if (comboItem != null)
-            {
-                ComboBox combo = new ComboBox();
-                combo.DropDownStyle = ComboBoxStyle.DropDownList;
-                foreach (object item in comboItem.Items.Items)
-                {
-                    combo.Items.Add(item);
-                }
-                combo.SelectedIndex = comboItem.Items.IndexOf(value);
-                editor = combo;
-            }
-            else
-            {
-                TextBox text = new TextBox();
-                text.Text = FormatValue(value);
-                editor = text;
-            }
-            editor.Bounds = bounds;
-            editor.KeyDown += (s, e) =>
-            {
-                if (e.KeyCode == Keys.Enter)
-                {
-                    CommitEditor();
-                }
-                else if (e.KeyCode == Keys.Escape)
-                {
-                    CloseEditor(false);
-                }
-            };
-            editor.Leave += (s, e) => CommitEditor();
-            _editor = editor;
-            _editView = view;
-            _editRowHandle = handle;
-            _editColumn = column;
-            Controls.Add(editor);
-            editor.Focus();
-        }
-
-        private void CommitEditor()
-        {
-            CloseEditor(true);
-        }
-
-        private void CloseEditor(bool commit)
-        {
-            Control editor = _editor;
-            if (editor == null)
-            {
-                return;
-            }
-            _editor = null;
-            if (commit)
-            {
-                ComboBox combo = editor as ComboBox;
-                object value = combo != null ? combo.SelectedItem : editor.Text;
-                try
-                {
-                    GridView.SetFieldValue(_editView.GetRow(_editRowHandle), _editColumn.FieldName, value);
-                }
-                catch (Exception ex)
-                {
-                    System.Diagnostics.Trace.WriteLine("GridControl: " + ex.Message);
-                }
-            }
-            Controls.Remove(editor);
-            editor.Dispose();
-            Invalidate();
         }
 
         #endregion

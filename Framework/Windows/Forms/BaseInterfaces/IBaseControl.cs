@@ -9,8 +9,6 @@ namespace Zallavel.Software.Framework.Windows.Forms.BaseInterfaces
     {
         object DataSourceStage { get; set; }
 
-        bool WorkOffLine { get; set; }
-
         IWindowsProcTools WindowsProcTools { get; set; }
 
         bool ValidateParameters();

@@ -278,36 +278,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        internal static bool SetFieldValue(object row, string fieldName, object value)
-        {
-            DataRowView rowView = row as DataRowView;
-            if (rowView != null)
-            {
-                if (!rowView.DataView.Table.Columns.Contains(fieldName))
-                {
-                    return false;
-                }
-                DataColumn column = rowView.DataView.Table.Columns[fieldName];
-                rowView.BeginEdit();
-                rowView[fieldName] = value == null || (value is string && ((string)value).Length == 0 && column.DataType != typeof(string))
-                    ? DBNull.Value
-                    : Convert.ChangeType(value, column.DataType);
-                rowView.EndEdit();
-                return true;
-            }
-            PropertyDescriptor property = FindProperty(row, fieldName);
-            if (property == null || property.IsReadOnly)
-            {
-                return false;
-            }
-            if (value != null && !property.PropertyType.IsInstanceOfType(value))
-            {
-                value = property.Converter.ConvertFrom(value);
-            }
-            property.SetValue(row, value);
-            return true;
-        }
-
         private static PropertyDescriptor FindProperty(object row, string name)
         {
             PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(row);
