@@ -19,10 +19,5 @@ namespace Zallavel.Software.Framework.Windows.Forms.BaseInterfaces
     /// </summary>
     public interface IBaseConnector
     {
-        bool WorkOffLine { get; set; }
-
-        bool IsConnectorSource { get; }
-
-        void RejectChanges();
     }
 }
