@@ -159,11 +159,13 @@ namespace Zallavel.ETL.Tests
             Assert.Equal("Davi", _databases.Execute("origem", "SELECT group_concat(NOME) FROM CLIENTE"));
         }
 
-        [Fact]
-        public void BatchControlOnAnSqlQueryMarksTheTableItsFromClauseEndsWith()
+        [Theory]
+        [InlineData("SELECT ID, NOME, UF FROM CLIENTE")]
+        [InlineData("SELECT ID, NOME, UF\nFROM CLIENTE")]
+        public void BatchControlOnAnSqlQueryMarksTheTableItsFromClauseEndsWith(string query)
         {
             _databases.Execute("origem", "UPDATE CLIENTE SET LOTE = 'ANTERIOR' WHERE ID = 4");
-            ExtracaoDataSet.FonteDeDadosRow source = DataSource(true, "origem", "SELECT ID, NOME, UF FROM CLIENTE");
+            ExtracaoDataSet.FonteDeDadosRow source = DataSource(true, "origem", query);
             source.BD_ControleLote = true;
             source.BD_GUIDField = "LOTE";
 

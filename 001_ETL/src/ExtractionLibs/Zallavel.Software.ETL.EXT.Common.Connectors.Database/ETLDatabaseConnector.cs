@@ -655,7 +655,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                     string fromClause = _tableNames[0].Replace(Environment.NewLine, " ").ToUpper();
                     if (fromClause.Contains(" FROM "))
                     {
-                        int index = _tableNames[0].ToUpper().IndexOf(" FROM ") + 6;
+                        int index = fromClause.IndexOf(" FROM ") + 6;
                         updateTableName = fromClause.Substring(index);
                         updateTableName = updateTableName.Trim().Split(' ')[0].Trim(); // obtem apenas o nome da tabela
                     }
