@@ -132,6 +132,15 @@ namespace Zallavel.ETL.Tests
         }
 
         [Fact]
+        public void ADestinationWithoutTheDictionaryOfUniqueIndexesStillTakesTheRows()
+        {
+            Destination("DROP TABLE PWF_DBOBJECT_INDEXINFO; DROP TABLE PWF_DBOBJECT_INDEX; CREATE TABLE CLIENTE_SEM_INDICES (ID INTEGER PRIMARY KEY, NOME VARCHAR(50));");
+
+            Assert.Equal(4, Copy("CLIENTE", "CLIENTE_SEM_INDICES"));
+            Assert.Equal(4L, Destination("SELECT COUNT(*) FROM CLIENTE_SEM_INDICES"));
+        }
+
+        [Fact]
         public void BatchControlCopiesOnlyTheMarkedBatchFlagsItAndRemovesItFromTheSource()
         {
             _databases.Execute("origem", "UPDATE CLIENTE SET LOTE = 'ANTERIOR', CTRL = '2' WHERE ID = 4");

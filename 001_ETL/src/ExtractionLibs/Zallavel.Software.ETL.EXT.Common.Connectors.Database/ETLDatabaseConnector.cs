@@ -1072,9 +1072,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                     }
                     catch (Exception)
                     {
-                        UniqueConstraint unique = new UniqueConstraint("NAO_VERIFICADA", new DataColumn[1]);
-                        if (!dtStructure.Constraints.Contains(unique.ConstraintName))
-                            dtStructure.Constraints.Add(unique);
+                        dtStructure.ExtendedProperties["NAO_VERIFICADA"] = true;
                     }
                     _tableSchema.TryAdd(dataTableName, dtStructure);
                     AddLog(String.Format("Estrutura da tabela '{0}' adicionada ao cache.", dtStructure.TableName));
@@ -1448,7 +1446,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                     lstUnique.Add(constra.ConstraintName, columns);
             }
 
-            if (dtDestination.Constraints.Contains("NAO_VERIFICADA"))
+            if (dtDestination.ExtendedProperties.Contains("NAO_VERIFICADA"))
             {
                 Dictionary<string, List<DataColumn>> aux = GetUniqueConstrints(dtDestination);
                 foreach (string consName in aux.Keys)
