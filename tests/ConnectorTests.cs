@@ -129,6 +129,11 @@ namespace Zallavel.ETL.Tests
 
             Assert.Equal(4L, Destination("SELECT COUNT(*) FROM CLIENTE_COPIA"));
             Assert.Equal("Ana", Destination("SELECT NOME FROM CLIENTE_COPIA WHERE ID = 1"));
+
+            _databases.Execute("origem", "CREATE TABLE CIDADE (NOME VARCHAR(50) PRIMARY KEY, UF CHAR(2)); INSERT INTO CIDADE VALUES ('Olho d''Água', 'PB'), ('Recife', 'PE');");
+            Destination("CREATE TABLE CIDADE_COPIA (NOME VARCHAR(50) PRIMARY KEY, UF CHAR(2)); INSERT INTO CIDADE_COPIA VALUES ('Olho d''Água', 'XX');");
+            Copy("CIDADE", "CIDADE_COPIA", null, true);
+            Assert.Equal("PB,PE", Destination("SELECT group_concat(UF) FROM (SELECT UF FROM CIDADE_COPIA ORDER BY NOME)"));
         }
 
         [Fact]

@@ -1159,7 +1159,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             }
             try
             {
-                Int64 countRows = (Int64)DataAccess.ExecuteScalar("SELECT count(*) FROM " + dataTableName);
+                Int64 countRows = Convert.ToInt64(DataAccess.ExecuteScalar("SELECT count(*) FROM " + dataTableName));
                 AddLog(String.Format("Existem '{0}' registros na tabela de destino '{1}'", countRows, dataTableName));
             }
             catch (Exception)
@@ -1195,12 +1195,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                             {
                                 DataRow drTemp = dtStructureDest.LoadDataRow(dr.ItemArray, true);
 
-                                string filter;
-                                if (dtStructureDest.Columns[keyColumn].DataType == typeof(string))
-                                    filter = string.Format("{0} = '{1}'", keyColumn, dr[keyColumn]);
-                                else
-                                    filter = string.Format("{0} = {1}", keyColumn, dr[keyColumn]);
-                                DataRow[] filhos = dtDestination.Select(filter);
+                                DataRowView[] filhos = new DataView(dtDestination, string.Empty, keyColumn, DataViewRowState.CurrentRows).FindRows(dr[keyColumn]);
                                 if (filhos.Length > 0)
                                 {
                                     foreach (DataColumn column in dtDestination.Columns)
@@ -1208,7 +1203,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                                         if (!keys.Contains(column.ColumnName))
                                             drTemp[column.ColumnName] = filhos[0][column.ColumnName];
                                     }
-                                    dtDestination.Rows.Remove(filhos[0]);
+                                    dtDestination.Rows.Remove(filhos[0].Row);
                                 }
                             }
                         }
