@@ -1039,7 +1039,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                     }
                     else if (DataAccess.DatabaseType == ETLDatabaseType.MSSql || DataAccess.DatabaseType == ETLDatabaseType.MySql)
                     {
-                        DbCommand command = DataAccess.CreateCommand(string.Format("SELECT TOP 0 * FROM {0}", dataTableName));
+                        DbCommand command = DataAccess.CreateCommand(string.Format("SELECT * FROM {0} WHERE 0=1", dataTableName));
                         using (DbDataReader reader = command.ExecuteReader(CommandBehavior.SchemaOnly))
                         {
                             DataTable SchemaInfoTable = reader.GetSchemaTable();
@@ -1707,9 +1707,10 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                                 dr.RowError = String.Format("{0} - {1}", dr.RowError, fwData.Message);
                         }
                         dtApply.Rows[fwData.RowNumber][dcError.ColumnName] = true;
+                        auxAcertaCount++;
                     }
                 }
-                else if (fwData.RowNumber == -1)
+                else
                 {
                     DataRow dr = view[0].Row;
                     if (dr != null)
@@ -1720,6 +1721,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                             dr.RowError = String.Format("{0} - {1}", dr.RowError, fwData.Message);
                     }
                     dtApply.Rows[0][dcError.ColumnName] = true;
+                    auxAcertaCount++;
                 }
             }
 
