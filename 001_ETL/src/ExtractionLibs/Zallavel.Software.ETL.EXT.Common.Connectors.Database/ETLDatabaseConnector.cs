@@ -1099,7 +1099,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                         else
                         {
                             foreach (DataColumn column in dtStructure.PrimaryKey)
-                                if (!_primaryKeys.Contains(Convert.ToString(pk["CampoPK"])))
+                                if (!_primaryKeys.Contains(column.ColumnName))
                                     _primaryKeys.Add(column.ColumnName);
                         }
                     }
@@ -1750,7 +1750,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                 DbCommand command;
                 try
                 {
-                    // Monta Query com SELECT COUNT(*) se não for VIEW!;
+                    // Monta Query com SELECT COUNT(*) se não for VIEW, DISTINCT ou GROUP BY!;
                     int intFrom = strSQL.IndexOf("FROM");
                     if (intFrom > 0)
                         strQryCount = strSQL.Substring(intFrom);
@@ -1767,7 +1767,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 
                     ConnectToDatabase();
 
-                    if (!string.IsNullOrEmpty(strQryCount))
+                    if (!string.IsNullOrEmpty(strQryCount) && !strSQL.ToUpper().Contains("DISTINCT") && !strSQL.ToUpper().Contains("GROUP BY"))
                     {
                         strQryCount = string.Format("SELECT COUNT (*) {0}", strQryCount);
                         if (strQryCount.ToUpper().Contains("ORDER"))
