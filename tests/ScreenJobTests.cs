@@ -126,6 +126,7 @@ namespace Zallavel.ETL.Tests
                 string[] chosen = isOrigin ? new[] { "CLIENTE", "PEDIDO" } : new[] { "CLIENTE_SP", "PEDIDO_CLIENTE" };
                 foreach (string table in chosen)
                     tables.SetItemChecked(tables.FindStringExact(table), true);
+                Assert.Equal(chosen, Field<pwLabelEdit>(wizard.Step, "lbeTabSelect").LabelText.TrimEnd(',').Split(','));
                 Assert.NotNull(host.Save());
 
                 ExtracaoDataSet.FonteDeDadosRow row = Row(host.WizardDefinition, isOrigin);
@@ -133,6 +134,11 @@ namespace Zallavel.ETL.Tests
             }
             Assert.Equal(new[] { "CLIENTE.ID", "CLIENTE.NOME", "PEDIDO.PEDIDO_ID", "PEDIDO.CLIENTE_ID", "PEDIDO.VALOR" },
                 Fields(host.Wizards[0].ConnParams.GetFieldsList()));
+
+            Row(host.WizardDefinition, true).BD_Tabela = "main.CLIENTE,main.PEDIDO";
+            host.Wizards[0].GoBack();
+            Assert.True(host.Wizards[0].Advance());
+            Assert.Equal(2, Field<pwXCheckedListBoxControl>(host.Wizards[0].Step, "clbTabelas").CheckedItems.Count);
         }
 
         [Fact]

@@ -178,6 +178,11 @@ namespace DevExpress.XtraEditors
             return -1;
         }
 
+        public object GetItemValue(int index)
+        {
+            return index >= 0 && index < _entries.Count ? _entries[index].Value : null;
+        }
+
         public void SetItemChecked(int index, bool value)
         {
             SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked);

@@ -477,10 +477,10 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
                 // Quebra schema e table
                 if (_tableName.Contains('.'))
                 {
-                    string[] id = _tableName.Split('.');
+                    string[] id = _tableName.Split(',');
 
                     // Table
-                    _tableName = id[1];
+                    _tableName = String.Join(",", id.Select(t => t.Substring(t.IndexOf('.') + 1)).ToArray());
                 }
 
                 // Busca table
@@ -588,13 +588,14 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
             }
 
 
-            if (e.State == System.Windows.Forms.CheckState.Checked && (_tableName == null || _tableName.IndexOf(clbTabelas.SelectedValue.ToString()) < 0))
-                _tableName += clbTabelas.SelectedValue + ",";
+            string stTable = Convert.ToString(clbTabelas.GetItemValue(e.Index));
+            if (e.State == System.Windows.Forms.CheckState.Checked && (_tableName == null || !_tableName.Split(',').Contains(stTable)))
+                _tableName += stTable + ",";
             else if (e.State == System.Windows.Forms.CheckState.Unchecked)
             {
-                if (_tableName.IndexOf(clbTabelas.SelectedValue.ToString()) > -1)
+                if (_tableName != null && _tableName.Split(',').Contains(stTable))
                 {
-                    _tableName = _tableName.Remove(_tableName.IndexOf(clbTabelas.SelectedValue.ToString()), clbTabelas.SelectedValue.ToString().Length);
+                    _tableName = String.Join(",", _tableName.Split(',').Where(t => t != stTable).ToArray());
                     _tableName = _tableName.Replace(",,", ",");
                 }
             }
