@@ -54,6 +54,14 @@ namespace Zallavel.ETL.Tests
             panel.SetParametersData(row);
             Assert.Equal("LOTE_PEDIDO", Field<pwLabelEdit>(panel, "edtCampoGUID").InternalEdit.Text);
             Assert.True(panel.ValidateParameters());
+
+            row.BD_ConnectionFile = origin;
+            row.BD_Tabela = "main.PEDIDO";
+            DatabaseParams reopened = Reopen(host, row);
+            Drive<DatabaseCreateView>(Field<pwButton>(reopened, "pwButton_BD_CriarView"),
+                view => Field<pwButton>(view, "pwButton_CriaçãoDeView_Cancelar").PerformClick());
+            reopened.GetParametersData(row);
+            Assert.Equal("main.PEDIDO", row.BD_Tabela);
         }
 
         [Fact]

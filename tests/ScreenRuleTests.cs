@@ -87,6 +87,16 @@ namespace Zallavel.ETL.Tests
             Assert.Equal("SELECT NOME FROM CLIENTE", row.BD_Tabela);
             Assert.Equal(new[] { "CONSULTA_SQL.NOME" }, Fields(panel.GetFieldsList(row)));
 
+            const string lowerCase = "select c.ID, c.NOME from CLIENTE c";
+            row.BD_Tabela = lowerCase;
+            Assert.Equal(new[] { "CONSULTA_SQL.ID", "CONSULTA_SQL.NOME" }, Fields(panel.GetFieldsList(row)));
+            Drive<DatabaseCreateView>(Field<pwButton>(Reopen(host, row), "pwButton_BD_CriarView"), view =>
+            {
+                Assert.True(Field<pwRadioButton>(view, "rbSQLQuery").Checked);
+                Assert.Equal(lowerCase, Field<pwMemo>(view, "mSQLQuery").Text);
+                Field<pwButton>(view, "pwButton_CriaçãoDeView_Cancelar").PerformClick();
+            });
+
             WizardHost wizard = WizardOn(host, 2);
             MemoEdit query = Field<pwXMemoEdit>(Assert.IsType<DatabaseConnQuery>(wizard.Step), "memSql");
             query.Controls[0].Text = "SELECT NOME FROM NAO_EXISTE";
@@ -96,6 +106,9 @@ namespace Zallavel.ETL.Tests
             Assert.True(wizard.ValidateCurrent());
             Assert.Equal("SELECT NOME FROM CLIENTE", Row(host.WizardDefinition, true).BD_Tabela);
             Assert.Equal(new[] { "CONSULTA_SQL.NOME" }, Fields(wizard.ConnParams.GetFieldsList()));
+            query.Controls[0].Text = "select c.ID, c.NOME from CLIENTE c";
+            Assert.True(wizard.ValidateCurrent());
+            Assert.Equal(new[] { "CONSULTA_SQL.ID", "CONSULTA_SQL.NOME" }, Fields(wizard.ConnParams.GetFieldsList()));
         }
 
         [Fact]

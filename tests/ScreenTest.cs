@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Zallavel.Software.ETL.EXT.Common.Connectors.Database;
 using Zallavel.Software.ETL.EXT.Common.Extracao;
 using Zallavel.Software.ETL.EXT.Examples;
 using Zallavel.Software.ETL.EXT.Servers.Extracao;
@@ -48,6 +49,19 @@ namespace Zallavel.ETL.Tests
             _host.Show();
             Application.DoEvents();
             return _host;
+        }
+
+        /// <summary>
+        /// Painel novo sobre uma linha já gravada, como o cadastro o abre numa extração existente, na aba corrente.
+        /// </summary>
+        protected static DatabaseParams Reopen(CadastroHost host, ExtracaoDataSet.FonteDeDadosRow row)
+        {
+            DatabaseParams panel = new DatabaseParams(host);
+            panel.SetParametersData(row);
+            host.Tabs.SelectedTab.Controls.Add(panel);
+            panel.BringToFront();
+            Application.DoEvents();
+            return panel;
         }
 
         protected static ExtracaoDataSet.FonteDeDadosRow Row(ExtracaoDataSet definition, bool isOrigin)

@@ -206,7 +206,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             {
                 dbType = (ETLDatabaseType)Enum.Parse(typeof(ETLDatabaseType), ETLDataUtils.GetDatabaseTypeFromConnection(((StandardTransaction)DataSourceForm).WindowsProcTools, connectionFile));
 
-                bool isQuery = !string.IsNullOrEmpty(dbTable) && dbTable.Contains("SELECT") && dbTable.Contains("FROM");
+                bool isQuery = !string.IsNullOrEmpty(dbTable) && dbTable.ToUpper().Contains("SELECT") && dbTable.ToUpper().Contains("FROM");
                 if (!string.IsNullOrEmpty(dbTable) && dbTable.Contains(".") && !isQuery)
                 {
                     int separatorIndex = dbTable.IndexOf('.');
@@ -248,7 +248,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             }
             else
             {
-                if (!dbTable.Contains("SELECT") && !dbTable.Contains("FROM"))
+                if (!dbTable.ToUpper().Contains("SELECT") && !dbTable.ToUpper().Contains("FROM"))
                 {
                     string[] tables = dbTable.Split(',');
                     foreach (string dbTableToSplit in tables)
@@ -463,18 +463,19 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                 using (DatabaseCreateView frmFonte = new DatabaseCreateView())
                 {
                     string spName = string.Empty;
-                    if (!_tableName.Contains("SELECT") && _tableName.Contains("."))
+                    string tableName = _tableName;
+                    if (!_tableName.ToUpper().Contains("SELECT") && _tableName.Contains("."))
                     {
                         int dotIndex = _tableName.IndexOf('.');
                         spName = _tableName.Substring(0, dotIndex++);
-                        _tableName = _tableName.Substring(dotIndex, _tableName.Length - dotIndex);
+                        tableName = _tableName.Substring(dotIndex, _tableName.Length - dotIndex);
                     }
 
                     frmFonte.DoCreateTransaction();
                     frmFonte.DataSourceId = _dataSourceId;
                     frmFonte.MainDataSet = _mainDataSet;
                     frmFonte.SchemaName = spName;
-                    frmFonte.TableName = _tableName;
+                    frmFonte.TableName = tableName;
                     frmFonte.ConnectionFile = StringConnection;
                     frmFonte.Distinct = _distinct;
 
@@ -512,7 +513,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             else
                 pwButton_BD_CriarView.Text = "Escolher tabela";
 
-            lbeConnection.InternalEdit.KeyPress += new KeyPressEventHandler(lbeConnection_KeyPress);
+            lbeConnection.InternalEdit.TextChanged += new EventHandler(lbeConnection_KeyPress);
 
             SetFileConn();
         }
@@ -528,7 +529,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             }
         }
 
-        private void lbeConnection_KeyPress(object sender, KeyPressEventArgs e)
+        private void lbeConnection_KeyPress(object sender, EventArgs e)
         {
             pwButtonpwButton_BD_TestarConexao.Enabled = !string.IsNullOrEmpty(lbeConnection.InternalEdit.Text.Trim());
             pwButton_BD_CriarView.Enabled = pwButtonpwButton_BD_TestarConexao.Enabled;

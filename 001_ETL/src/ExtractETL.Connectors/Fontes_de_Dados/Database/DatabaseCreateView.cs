@@ -84,7 +84,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 				tcDatabase.TabPages.Remove(tpSQLQuery);
 			
 			cbDistinct.Checked = _distinct;
-			rbSQLQuery.Checked = (_tableName != String.Empty && (_tableName.Length >= 6 && _tableName.Contains("SELECT")));
+			rbSQLQuery.Checked = (_tableName != String.Empty && (_tableName.Length >= 6 && _tableName.ToUpper().Contains("SELECT")));
 			rbOneTable.Checked = (_tableName != String.Empty && !rbSQLQuery.Checked);
 
 			rbOneTable_CheckedChanged(null, null);
@@ -170,6 +170,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 				lbSchemas.DataSource = schemas;
 				lbSchemas.DisplayMember = "NAME";
 				lbSchemas.ValueMember = "NAME";
+				lbSchemas.SelectedIndex = -1;
 			}
 			finally
 			{

@@ -152,8 +152,8 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
             else
             {
                 DBType = (ETLDatabaseType)Enum.Parse(typeof(ETLDatabaseType), ETLDataUtils.GetDatabaseTypeFromConnection(WindowsProcTools, connectionFileName));
-                bool isSelectStatement = !string.IsNullOrEmpty(tableName) && tableName.Contains("SELECT") &&
-                    tableName.Contains("FROM");
+                bool isSelectStatement = !string.IsNullOrEmpty(tableName) && tableName.ToUpper().Contains("SELECT") &&
+                    tableName.ToUpper().Contains("FROM");
 
                 if (!string.IsNullOrEmpty(tableName) && tableName.Contains(".") && !isSelectStatement)
                 {
@@ -198,7 +198,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
             else
             {
                 if (!string.IsNullOrEmpty(tableName) && 
-                    !tableName.Contains(Resources.SELECT) && !tableName.Contains(Resources.FROM))
+                    !tableName.ToUpper().Contains(Resources.SELECT) && !tableName.ToUpper().Contains(Resources.FROM))
                 {
                     foreach (string table in tableName.Split(','))
                     {
@@ -430,7 +430,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
             {
                 if (!string.IsNullOrEmpty(CurrentFonteDados.BD_Tabela) &&
                     CurrentFonteDados.BD_Tabela.Length >= 6 && 
-                    CurrentFonteDados.BD_Tabela.Contains("SELECT"))
+                    CurrentFonteDados.BD_Tabela.ToUpper().Contains("SELECT"))
                     CurrentFonteDados.BD_Tipo = "3";
                 else
                 {
@@ -439,6 +439,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
                     bs.DataMember = Resources.FonteDeDadosJoin;
                     if (bs.Count > 0)
                         CurrentFonteDados.BD_Tipo = "2";
+                    bs.Dispose();
                 }                
 
                 if (CurrentFonteDados.IsBD_TipoNull())
