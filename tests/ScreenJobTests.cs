@@ -161,6 +161,10 @@ namespace Zallavel.ETL.Tests
             Assert.NotNull(host.Save());
             Assert.Equal(origin, host.JobConnParams[0].JobParameters.FindParam("ConnectionSource").Value);
             Assert.Equal(destination, host.JobConnParams[1].JobParameters.FindParam("ConnectionDest").Value);
+
+            Field<pwComboBox>(host.JobConnParams[0], "cmbConnections").SelectedIndex = 0;
+            Assert.Null(host.Save());
+            Assert.Equal("Necessário informar a conexão com o Banco de Dados de origem", LastMessage);
         }
 
         /// <summary>

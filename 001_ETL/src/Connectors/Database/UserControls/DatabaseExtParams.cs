@@ -154,7 +154,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
         {
             ErrorMessage = null;
             //Validações na combobox
-            if (cmbConnections.SelectedIndex == -1)
+            if (cmbConnections.SelectedIndex <= 0)
             {
                 string s = Position == ConnectorPosition.Source ? "de origem" : "de destino";
                 ErrorMessage = String.Format("Necessário informar a conexão com o Banco de Dados {0}", s);
