@@ -46,6 +46,18 @@ namespace Zallavel.ETL.Tests
 
             Logs run = Systems[0].Mapeamentos[1].Logs.Single();
             Assert.Equal(new[] { "7", "3" }, new[] { run.RegistrosEncontrados, run.RegistrosProcessados });
+
+            // tarefas que ainda não têm resumo: a primeira de um mapeamento, a seguinte de outro e a de um mapeamento do mesmo tipo de conexão
+            Control(@"INSERT INTO ETL_MAPEAMENTO (ETM_ID, ETM_CODIGO, ETC_ID) VALUES ('M5', 'VENDAS', 'DB');
+                INSERT INTO ETL_REM_SYS_PARAM (ESP_ID, ERS_ID, ETM_ID) VALUES ('P5', 'S1', 'M5');
+                INSERT INTO ETL_PAINEL_PROCESSO (EPP_ID, ESP_ID, USR_ID, EPP_DATA_PROCESSAMENTO, EPP_STATUS, TASK_ID) VALUES
+                    ('E6', 'P1', 'ana', NULL, 0, 'T6'), ('E7', 'P3', 'bia', datetime('now', 'localtime'), 0, 'T7'), ('E8', 'P5', 'ana', NULL, 0, 'T8')");
+
+            Click("btnAtualizar");
+
+            Assert.Equal(new[] { "E2", "E1" }, Systems[0].Mapeamentos[0].Logs.Select(l => l.Id));
+            Assert.Equal("E8", Systems[0].Mapeamentos[2].Logs.Single().Id);
+            Assert.Equal(new[] { "E7", "E3" }, Systems[1].Mapeamentos[0].Logs.Select(l => l.Id));
         }
 
         [Fact]

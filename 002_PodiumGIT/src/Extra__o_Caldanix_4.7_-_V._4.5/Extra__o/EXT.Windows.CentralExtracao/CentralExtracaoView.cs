@@ -401,7 +401,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         {
                             Id = dr["EPP_ID"].ToString(),
                             LogImage = Resources.detalhes,
-                            DtExecucao = dataProcessamento.Value
+                            DtExecucao = dataProcessamento.GetValueOrDefault()
                         };
 
                         if (dr["EPP_FREQUENCIA"] == DBNull.Value)
@@ -483,7 +483,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         {
                             Id = dr["EPP_ID"].ToString(),
                             LogImage = Resources.detalhes,
-                            DtExecucao = dataProcessamento.Value
+                            DtExecucao = dataProcessamento.GetValueOrDefault()
                         };
                         if (dr["EPP_FREQUENCIA"] == DBNull.Value)
                             log.Log = String.Format("Executada por: '{0}' - ", dr["USR_LOGIN"].ToString()) + dr["EPP_LOG_RESUMO"].ToString();
@@ -563,7 +563,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     {
                         log.Id = dr["EPP_ID"].ToString();
                         log.LogImage = Resources.detalhes;
-                        log.DtExecucao = dataProcessamento.Value;
+                        log.DtExecucao = dataProcessamento.GetValueOrDefault();
                         if (dr["EPP_FREQUENCIA"] == DBNull.Value)
                             log.Log = String.Format("Executada por: '{0}' - ", dr["USR_LOGIN"].ToString()) + dr["EPP_LOG_RESUMO"].ToString();
                         else
