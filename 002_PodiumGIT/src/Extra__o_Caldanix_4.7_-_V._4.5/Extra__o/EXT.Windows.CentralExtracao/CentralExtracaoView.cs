@@ -416,7 +416,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         log.RegistrosProcessados = dr["EPP_REGISTROS_PROCESSADOS"].ToString();
                         log.Status = (StatusJob)dr["EPP_STATUS"];
                         log.TaskId = dr["TASK_ID"].ToString();
-                        if (dr["EPP_VIEW"] == null)
+                        if (dr["EPP_VIEW"] == DBNull.Value)
                             log.ViewDetail = 0;
                         else
                             log.ViewDetail = Convert.ToInt32(dr["EPP_VIEW"]);
@@ -497,7 +497,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         log.RegistrosProcessados = dr["EPP_REGISTROS_PROCESSADOS"].ToString();
                         log.Status = (StatusJob)dr["EPP_STATUS"];
                         log.TaskId = dr["TASK_ID"].ToString();
-                        if (dr["EPP_VIEW"] == null)
+                        if (dr["EPP_VIEW"] == DBNull.Value)
                             log.ViewDetail = 0;
                         else
                             log.ViewDetail = Convert.ToInt32(dr["EPP_VIEW"]);
@@ -576,7 +576,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         log.RegistrosProcessados = dr["EPP_REGISTROS_PROCESSADOS"].ToString();
                         log.Status = (StatusJob)dr["EPP_STATUS"];
                         log.TaskId = dr["TASK_ID"].ToString();
-                        if (dr["EPP_VIEW"] == null)
+                        if (dr["EPP_VIEW"] == DBNull.Value)
                             log.ViewDetail = 0;
                         else
                             log.ViewDetail = Convert.ToInt32(dr["EPP_VIEW"]);
