@@ -111,6 +111,15 @@ namespace Zallavel.ETL.Tests
             Assert.Equal(new[] { "pedidos.txt" }, listed);
             Assert.Equal(new[] { "pedidos.txt" }, Directory.GetFiles(_arquivos).Select(Path.GetFileName));
             Assert.Equal("1;João", File.ReadAllText(copia));
+
+            const string semParametros = "Não foram encontrados parâmetros para esta Extração, favor verificar no cadastro de Sistemas Remotos.";
+            Control("UPDATE ETL_REM_SYS_PARAM SET ESP_PARAMS = NULL WHERE ESP_ID = 'P2'");
+            Click("btnUpDown");
+            Assert.Equal(semParametros, LastMessage);
+            Control("DELETE FROM ETL_PAINEL_PROCESSO WHERE ESP_ID = 'P2'; DELETE FROM ETL_REM_SYS_PARAM WHERE ESP_ID = 'P2'");
+            Tools.Messages.Clear();
+            Click("btnUpDown");
+            Assert.Equal(semParametros, LastMessage);
         }
 
         [Fact]

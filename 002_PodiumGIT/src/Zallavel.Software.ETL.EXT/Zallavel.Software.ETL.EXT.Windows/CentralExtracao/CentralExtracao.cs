@@ -278,6 +278,12 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             ExtracaoArquivos frmUpDownLoad;
 
             string dirPath = GetDirectory();
+            if (_dtSisRemParams.Rows.Count <= 0 || _dtSisRemParams.Rows[0].IsNull("ESP_PARAMS"))
+            {
+                pwMessageBox.Show("Não foram encontrados parâmetros para esta Extração, favor verificar no cadastro de Sistemas Remotos.", MessageType.Warning);
+                _procesUpDown = false;
+                return;
+            }
             bool encodingFiles = GetEncodingFiles();
 
             frmUpDownLoad = new ExtracaoArquivos(dirPath, encodingFiles);
@@ -298,6 +304,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         private string GetDirectory()
         {
             FillDtSisRemParams();
+            if (_dtSisRemParams.Rows.Count <= 0 || _dtSisRemParams.Rows[0].IsNull("ESP_PARAMS"))
+                return null;
             byte[] aux2 = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
             ETLParams pParams = (ETLParams)Utils.DeSerializeObject(aux2);
 
