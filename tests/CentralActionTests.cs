@@ -156,6 +156,36 @@ namespace Zallavel.ETL.Tests
         }
 
         [Fact]
+        public void TheFilterGridListsTheFiltersOfEveryStageWithASourceWithOrWithoutDefaultValue()
+        {
+            ExtracaoDataSet mapping = Mapping(new[] { "CLIENTE", "UF", "=", "SP", "E", "Origem" }, new[] { "CLIENTE", "NOME", null, null, "Nenhuma", "Origem" });
+            mapping.Tables["Tabela"].Rows.Add(1, "CLIENTE_RJ", 0);
+            mapping.Tables["Tabela"].Rows.Add(2, "CLIENTE_MG", 0);
+            DataRow source = mapping.FonteDeDados.NewRow();
+            source["Id"] = 2;
+            source["BD_Tabela"] = "CLIENTE";
+            source["tabelaFonteDeDadosIdFK"] = 2;
+            mapping.FonteDeDados.Rows.Add(source);
+            mapping.Tables["Filtragem"].Rows.Add(null, "CLIENTE", "ID", "1", ">", "Nenhuma", true, 1);
+            mapping.Tables["Filtragem"].Rows.Add(null, "CLIENTE", "UF", "SP", "=", "E", true, 2);
+            mapping.Tables["Filtragem"].Rows.Add(null, "CLIENTE", "NOME", "Ana", "=", "Nenhuma", true, 2);
+            SeedExtraction("P2", new ETLParams(), "M2", mapping);
+            Open();
+
+            OpenScheduling(0, 1);
+            DataGridView filters = Designer<FiltersGrid>("ucFiltersGrid").grdFiltros;
+            Assert.Equal(new[] { "0", "0", "2", "2" }, filters.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+            Assert.Equal(new[] { true, true, false, true }, filters.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+            Assert.Null(filters.Rows[1].Cells[4].Value);
+            filters.Rows[1].Cells[4].Value = "Bia";
+
+            Click("btnProcessoProcessar2");
+
+            ParameterInfo nome = ((ETLFilters)SavedJob(Systems[0].Mapeamentos[1].Logs.Single().TaskId).FindParam("DatabaseFiltersSource").Value)[0][1];
+            Assert.Equal(new object[] { "CLIENTE.NOME", Operator.Equal, "Bia" }, new object[] { nome.Name, nome.Operation, nome.Value });
+        }
+
+        [Fact]
         public void TheFilterControlOfTheCustomMappingBecomesTheFiltersOfEveryStage()
         {
             const string custom = "{3cd76644-bf09-4cc0-a2cc-d25a7fc0917f}";

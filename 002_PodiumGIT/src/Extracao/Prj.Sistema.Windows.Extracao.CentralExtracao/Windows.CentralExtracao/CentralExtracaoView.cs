@@ -282,7 +282,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 string tableId = ucFiltersGrid.grdFiltros.Rows[i].Cells[0].Value.ToString();
                 string tableName = ucFiltersGrid.grdFiltros.Rows[i].Cells[1].Value.ToString();
                 string fieldName = ucFiltersGrid.grdFiltros.Rows[i].Cells[2].Value.ToString();
-                string operador = ucFiltersGrid.grdFiltros.Rows[i].Cells[3].Value.ToString();
+                string operador = Convert.ToString(ucFiltersGrid.grdFiltros.Rows[i].Cells[3].Value);
                 string filtro = string.Empty;
                 if (ucFiltersGrid.grdFiltros.Rows[i].Cells[4].Value != null) {
                     filtro = ucFiltersGrid.grdFiltros.Rows[i].Cells[4].Value.ToString();

@@ -155,7 +155,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao.UserControl
                                 IndexControl = index;
 
                             DataGridViewRow row = this.grdFiltros.Rows[index - IndexControl];
-                            string oldrow = row.Cells[1].Value.ToString() + row.Cells[2].Value.ToString() + row.Cells[3].Value.ToString() + row.Cells[4].Value.ToString() + row.Cells[5].Value.ToString();
+                            string oldrow = string.Concat(row.Cells[1].Value, row.Cells[2].Value, row.Cells[3].Value, row.Cells[4].Value, row.Cells[5].Value);
                             string newrow = string.Concat(new object[] { drv["TabelaEntrada"], drv["CampoEntrada"], operador, mappedValue, condition });
 
                             if (oldrow.Equals(newrow) && !drv["tabelaFiltragemIdFK"].ToString().Equals(Filtergrup))
@@ -170,11 +170,12 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao.UserControl
                         else
                             this.grdFiltros.Rows.Add(new object[] { drv["tabelaFiltragemIdFK"], drv["TabelaEntrada"], drv["CampoEntrada"], operador, mappedValue, condition, sourceFilter ? "Origem" : "Destino" });
 
-                        if (mappedValue.ToString().ToUpper().Contains("PARENTHESE"))
+                        if (Convert.ToString(mappedValue).ToUpper().Contains("PARENTHESE"))
                             this.grdFiltros.Rows[index].ReadOnly = true;
+
+                        index++;
                     }
 
-                    index++;
                     j++;
                 }
 
