@@ -368,13 +368,13 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         private FrequenciaAgendamento GetFrequeciaAgendamento()
         {
-            switch (cbExecutionType.SelectedText)
+            switch (cbExecutionType.Text)
             {
                 case @"Uma única vez": return FrequenciaAgendamento.UmaUnicaVez;
                 case @"Toda hora": return FrequenciaAgendamento.TodaHora;
                 case @"Todo dia": return FrequenciaAgendamento.TodoDia;
                 case @"Toda semana": return FrequenciaAgendamento.TodaSemana;
-                case @"Toda mês": return FrequenciaAgendamento.TodaMes;
+                case @"Todo mês": return FrequenciaAgendamento.TodaMes;
                 default: return FrequenciaAgendamento.UmaUnicaVez;
             }
         }
