@@ -61,15 +61,15 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 newFilter = newFilter.Replace("( AND", "(");
                 newFilter = newFilter.Replace("AND )", " )");
 
-                if (newFilter.Substring(newFilter.Length - 3).ToUpper().Equals("AND"))
+                if (newFilter.EndsWith("AND"))
                 {
                     return newFilter.Remove(newFilter.Length - 3);
                 }
-                else if (newFilter.Substring(newFilter.Length - 2).ToUpper().Equals("OR"))
+                else if (newFilter.EndsWith("OR"))
                 {
                     return newFilter.Remove(newFilter.Length - 2);
                 }
-                else if (newFilter.Substring(newFilter.Length - 4).ToUpper().Equals("NONE"))
+                else if (newFilter.EndsWith("NONE"))
                 {
                     return newFilter.Remove(newFilter.Length - 4);
                 }
@@ -247,6 +247,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     _CellColorHelper.SetCellColor(j, detailViewOfMaster.Columns[3],
                         ColorTranslator.FromHtml(strColor), row.ViewDetail);
 
+                    detailViewOfMaster.RowStyle -= masterView_RowStyle;
                     detailViewOfMaster.RowStyle += masterView_RowStyle;
                 }
             }

@@ -68,7 +68,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         private Bitmap GetImageTipo(DataRow dr)
         {
             string conexao = dr["ETC_CODIGO"].ToString();
-            if (_dicImagensTipo == null || _dicImagensMap.Count == 0)
+            if (_dicImagensTipo == null || _dicImagensTipo.Count == 0)
             {
                 _dicImagensTipo = new Dictionary<string, Bitmap>();
                 _dicImagensTipo.Add("RFC", resizeImage(Zallavel.Software.ETL.EXT.Windows.CentralExtracao.Properties.Resources.sap, new Size(18, 18)));
@@ -110,6 +110,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                             _CellColorHelper.SetCellColor(i, masterView.Columns[1], ColorTranslator.FromHtml(cor), logRow.ViewDetail);
                             _CellColorHelper.SetCellColor(i, masterView.Columns[2], ColorTranslator.FromHtml(cor), logRow.ViewDetail);
                             _CellColorHelper.SetCellColor(i, masterView.Columns[3], ColorTranslator.FromHtml(cor), logRow.ViewDetail);
+                            masterView.RowStyle -= new RowStyleEventHandler(masterView_RowStyle);
                             masterView.RowStyle += new RowStyleEventHandler(masterView_RowStyle);
 
                         }
@@ -154,6 +155,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                             _CellColorHelper.SetCellColor(i, masterView.Columns[2], ColorTranslator.FromHtml(cor), logs.ViewDetail);
                             _CellColorHelper.SetCellColor(i, masterView.Columns[3], ColorTranslator.FromHtml(cor), logs.ViewDetail);
                         }
+                        masterView.RowStyle -= new RowStyleEventHandler(masterView_RowStyle);
                         masterView.RowStyle += new RowStyleEventHandler(masterView_RowStyle);
 
                     }
@@ -221,11 +223,13 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             return true;
         }
 
+        static readonly Font _fonteNegrito = new Font("Tahoma", 8, FontStyle.Bold);
+
         void masterView_RowStyle(object sender, RowStyleEventArgs e)
         {
             if (((GridView)sender).Name.Equals("grvMapeamentos"))
             {
-                e.Appearance.Font = new Font("Tahoma", 8, FontStyle.Bold);
+                e.Appearance.Font = _fonteNegrito;
             }
         }
 
@@ -233,6 +237,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         private string GetColorByStatus(StatusJob status, string messageExceprion)
         {
+            messageExceprion = messageExceprion ?? string.Empty;
             if (messageExceprion == "Falha ao tentar executar a Extração - Verificar Log." || messageExceprion.Contains("Tarefa Abortada Limite de Erros") || messageExceprion.Contains("Finalizada com Erro"))
                 return "#FE2E2E";
             else if (messageExceprion != null && ((messageExceprion.Contains("Total de registros") && !messageExceprion.Contains("Falhas: '0'")) || messageExceprion.Contains("Observações")))
@@ -555,7 +560,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     else if (pi.Value.ToString().Equals("ParenthesesRight"))
                         ret = string.Format("{0} ) {1}", ret, pi.Condition);
                     else
-                        ret = string.Format("{0} [{1}] {2} '{3}' {4}", ret, pi.Name, GetOperatorValue(pi.Operation), pi.Value, pi.Condition);
+                        ret = string.Format("{0} [{1}] {2} '{3}' {4}", ret, pi.Name, GetOperatorValue(pi.Operation), pi.Value.ToString().Replace("'", "''"), pi.Condition);
 
                     if (pi.Condition == Condition.None)
                     {
@@ -573,9 +578,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             }
 
             string result = ret.Trim();
-            if (result.Substring(result.Length - 2).ToUpper().Equals("OR"))
+            if (result.ToUpper().EndsWith("OR"))
                 result = result.Remove(result.Length - 2) + "AND";
-            else if (result.Substring(result.Length - 4).ToUpper().Equals("NONE"))
+            else if (result.ToUpper().EndsWith("NONE"))
                 result = result.Remove(result.Length - 4) + "AND";
 
             ret = result;
