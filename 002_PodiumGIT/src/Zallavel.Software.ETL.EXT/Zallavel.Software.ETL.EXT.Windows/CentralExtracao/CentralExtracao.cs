@@ -135,6 +135,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                     if (!fShowMessage)
                     {
+                        dsCentralExtracao.ETL_PAINEL_PROCESSO.RejectChanges();
                         pwMessageBox.Show("Não foi possível salvar o registro!", MessageType.Error);
                         _procesTask = false;
                         AtualizaGrid(true);
@@ -174,6 +175,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 }
                 ETLUtils.ETLWriteEventLog("PW.ETL", msg, EventLogEntryType.Error);
 
+                dsCentralExtracao.ETL_PAINEL_PROCESSO.RejectChanges();
                 if (!string.IsNullOrEmpty(stateIndex2))
                     server.RemoveRegPainel(stateIndex2);
 
@@ -473,10 +475,11 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 Image image = grid.GetRowCellValue(e.RowHandle, grid.Columns["Image_Tipo"]) as Bitmap;
 
-                using (Graphics graphics = Graphics.FromImage(new Bitmap(1, 1)))
+                using (Bitmap scratch = new Bitmap(1, 1))
+                using (Graphics graphics = Graphics.FromImage(scratch))
+                using (Font font = new Font("Tahoma", 8.0f, System.Drawing.FontStyle.Bold, GraphicsUnit.Point))
                 {
-                    SizeF strLength = graphics.MeasureString(e.DisplayText,
-                    new Font("Tahoma", 8.0f, System.Drawing.FontStyle.Bold, GraphicsUnit.Point));
+                    SizeF strLength = graphics.MeasureString(e.DisplayText, font);
 
                     int imgLocationX = e.Bounds.Location.X + (int)strLength.Width + 8;
                     e.Graphics.DrawImage(image, imgLocationX, e.Bounds.Location.Y + 1);

@@ -188,6 +188,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                         if (!retorno)
                         {
+                            dsCentralExtracao.ETL_PAINEL_PROCESSO.RejectChanges();
                             pwMessageBox.Show("Não foi possível salvar o registro!", MessageType.Warning);
                             _procesTask = false;
                             AtualizaGrid(true);
@@ -229,6 +230,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     ETLUtils.ETLWriteEventLog("PW.ETL", msgErro, EventLogEntryType.Error);
 
                     // Se nao conseguir criar a task e registro existir, remove.
+                    dsCentralExtracao.ETL_PAINEL_PROCESSO.RejectChanges();
                     if (!string.IsNullOrEmpty(idReg))
                         server.RemoveRegPainel(idReg);
 
@@ -468,6 +470,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     _CellColorHelper.SetCellColor(j, view.Columns[2], ColorTranslator.FromHtml(color), log.ViewDetail);
                     _CellColorHelper.SetCellColor(j, view.Columns[3], ColorTranslator.FromHtml(color), log.ViewDetail);
 
+                    view.RowStyle -= new RowStyleEventHandler(masterView_RowStyle);
                     view.RowStyle += new RowStyleEventHandler(masterView_RowStyle);
                 }
             }
