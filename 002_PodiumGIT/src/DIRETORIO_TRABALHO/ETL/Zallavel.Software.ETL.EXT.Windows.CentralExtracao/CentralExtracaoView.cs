@@ -213,6 +213,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         }
                         pwMessageBox.Show("Geração de Arquivos PDFs Finalizada.", MessageType.Information);
                     }
+                    folderDialog.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -269,6 +270,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     {
                         WindowsProcTools.ShowMessage("Selecione o Sistemas Remotos para editar...",
                             MessageType.Error);
+                        Cursor = Cursors.Default;
                         return;
                     }
                     sspBottom.Items["tssMessage"].Text = "Aguarde - Editando o Sistema Remoto...";
@@ -295,6 +297,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     {
                         WindowsProcTools.ShowMessage("Selecione o Sistema Remoto para Excluir...",
                             MessageType.Error);
+                        Cursor = Cursors.Default;
                         return;
                     }
                     sspBottom.Items["tssMessage"].Text = "Aguarde - Excluindo o Sistema Remoto...";
@@ -311,6 +314,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                         sspBottom.Items["tssMessage"].Text = " ";
                         sspBottom.Refresh();
+                        Cursor = Cursors.Default;
                         return;
                     }
 
@@ -473,12 +477,12 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     
                     if (logText.Contains("Tarefa em Execução"))
                     {
-                        Bitmap pictureBmp = ImageProgessBar(regEncont, regProcess);
-
-                        using (Graphics gf = Graphics.FromImage(new Bitmap(1, 1)))
+                        using (Bitmap pictureBmp = ImageProgessBar(regEncont, regProcess))
+                        using (Bitmap scratch = new Bitmap(1, 1))
+                        using (Graphics gf = Graphics.FromImage(scratch))
+                        using (Font font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point))
                         {
-                            SizeF textSize = gf.MeasureString(e.DisplayText,
-                                new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point));
+                            SizeF textSize = gf.MeasureString(e.DisplayText, font);
 
                             int startX = e.Bounds.Location.X;
                             e.Graphics.DrawImage(pictureBmp, startX, e.Bounds.Location.Y + 1);
@@ -488,11 +492,12 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     }
                     else
                     {
-                        var pictureBmp = new Bitmap(72, 18);
-                        using (Graphics gf = Graphics.FromImage(new Bitmap(1, 1)))
+                        using (var pictureBmp = new Bitmap(72, 18))
+                        using (Bitmap scratch = new Bitmap(1, 1))
+                        using (Graphics gf = Graphics.FromImage(scratch))
+                        using (Font font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point))
                         {
-                            SizeF textSize = gf.MeasureString(e.DisplayText,
-                                new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point));
+                            SizeF textSize = gf.MeasureString(e.DisplayText, font);
 
                             int startX = e.Bounds.Location.X + (int)(textSize.Width) + 8;
                             e.Graphics.DrawImage(pictureBmp, startX, e.Bounds.Location.Y + 1);

@@ -36,6 +36,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
     public class CellColorHelper
     {
         readonly DevExpress.XtraGrid.Views.Grid.GridView _View;
+        static readonly Font _fonteNegrito = new Font("Tahoma", 8, FontStyle.Bold);
+        static readonly Font _fonteNormal = new Font("Tahoma", 8, FontStyle.Regular);
         Dictionary<MyGridCell, Color> colors = new Dictionary<MyGridCell, Color>();
 
         public CellColorHelper(DevExpress.XtraGrid.Views.Grid.GridView view)
@@ -52,9 +54,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             if (!_ViewDetail.Equals(2))
             {
                 if ((((DevExpress.XtraGrid.Views.Grid.GridView)sender).Name.Equals("grvMapeamentos") || _ViewDetail.Equals(0)) || _ViewDetail.Equals(3))
-                    e.Appearance.Font = new Font("Tahoma",8,FontStyle.Bold);
+                    e.Appearance.Font = _fonteNegrito;
                 else
-                    e.Appearance.Font = new Font("Tahoma", 8, FontStyle.Regular);
+                    e.Appearance.Font = _fonteNormal;
 
             }
 
@@ -76,7 +78,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         private int _ViewDetail;
         public void SetCellColor(MyGridCell cell, Color value, int viewDetail)
         {
-            
+            _ViewDetail = viewDetail;
             colors[cell] = value;
             _View.RefreshRowCell(cell.RowHandle, cell.Column);
         }
