@@ -74,6 +74,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     }
 
                     ETLUtils.ETLWriteEventLog("PW.ETL", msg, EventLogEntryType.Error);
+
+                    if (!IsDisposed && !_bgThreadAtualizador.IsBusy)
+                        _bgThreadAtualizador.RunWorkerAsync();
                 }
             }
             else if (!IsDisposed)
@@ -125,57 +128,60 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                                 string resumo = LogResumoFreqAgend(res.Rows[0]["IPP_FREQUENCIA"], res.Rows[0]["IPP_LOG_RESUMO"].ToString());
 
-                                if (resumo != null)
+                                Invoke(new Action(() =>
                                 {
-                                    if (resumo.Count() <= 65)
+                                    if (resumo != null)
                                     {
-                                        ResumoLabel.Caption = resumo;
-                                        ResumoInterface.Caption = string.Empty;
-                                    }
-                                    else
-                                    {
-                                        int indexBreak = 0;
-                                        if (resumo.Contains(','))
+                                        if (resumo.Count() <= 65)
                                         {
-                                            bool cond = true;
-                                            while (resumo.IndexOf(",", indexBreak + 1) > 0 && cond)
-                                            {
-                                                indexBreak = resumo.IndexOf(",", indexBreak + 1);
-                                                int indexAux = resumo.IndexOf(",", indexBreak + 1);
-                                                if (indexAux > 0 && resumo.Substring(0, indexAux).Length <= 85)
-                                                    cond = true;
-                                                else
-                                                    cond = false;
-                                            }
-                                            indexBreak = resumo.IndexOf(",", indexBreak);
-                                        }
-                                        else if (resumo.Contains(' ') && !string.IsNullOrEmpty(resumo.Trim()))
-                                        {
-                                            bool cond = true;
-                                            while (resumo.IndexOf(" ", indexBreak + 1) > 0 && cond)
-                                            {
-                                                indexBreak = resumo.IndexOf(" ", indexBreak + 1);
-                                                int indexAux = resumo.IndexOf(" ", indexBreak + 1);
-                                                if (indexAux > 0 && resumo.Substring(0, indexAux).Length <= 85)
-                                                    cond = true;
-                                                else
-                                                    cond = false;
-                                            }
-                                            indexBreak = resumo.IndexOf(" ", indexBreak);
-                                        }
-
-                                        if (indexBreak > 0)
-                                        {
-                                            ResumoLabel.Caption = resumo.Substring(0, indexBreak);
-                                            ResumoInterface.Caption = resumo.Substring(indexBreak);
+                                            ResumoLabel.Caption = resumo;
+                                            ResumoInterface.Caption = string.Empty;
                                         }
                                         else
                                         {
-                                            ResumoLabel.Caption = resumo.Substring(0, 65);
-                                            ResumoInterface.Caption = resumo.Substring(65);
+                                            int indexBreak = 0;
+                                            if (resumo.Contains(','))
+                                            {
+                                                bool cond = true;
+                                                while (resumo.IndexOf(",", indexBreak + 1) > 0 && cond)
+                                                {
+                                                    indexBreak = resumo.IndexOf(",", indexBreak + 1);
+                                                    int indexAux = resumo.IndexOf(",", indexBreak + 1);
+                                                    if (indexAux > 0 && resumo.Substring(0, indexAux).Length <= 85)
+                                                        cond = true;
+                                                    else
+                                                        cond = false;
+                                                }
+                                                indexBreak = resumo.IndexOf(",", indexBreak);
+                                            }
+                                            else if (resumo.Contains(' ') && !string.IsNullOrEmpty(resumo.Trim()))
+                                            {
+                                                bool cond = true;
+                                                while (resumo.IndexOf(" ", indexBreak + 1) > 0 && cond)
+                                                {
+                                                    indexBreak = resumo.IndexOf(" ", indexBreak + 1);
+                                                    int indexAux = resumo.IndexOf(" ", indexBreak + 1);
+                                                    if (indexAux > 0 && resumo.Substring(0, indexAux).Length <= 85)
+                                                        cond = true;
+                                                    else
+                                                        cond = false;
+                                                }
+                                                indexBreak = resumo.IndexOf(" ", indexBreak);
+                                            }
+
+                                            if (indexBreak > 0)
+                                            {
+                                                ResumoLabel.Caption = resumo.Substring(0, indexBreak);
+                                                ResumoInterface.Caption = resumo.Substring(indexBreak);
+                                            }
+                                            else
+                                            {
+                                                ResumoLabel.Caption = resumo.Substring(0, 65);
+                                                ResumoInterface.Caption = resumo.Substring(65);
+                                            }
                                         }
                                     }
-                                }
+                                }));
 
                                 atualiza = true;
                             }
@@ -275,12 +281,12 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         private void PreencheParametrosExtracao()
         {
-            DataTable dt = server.GetSchedulerParam();
-
             _numDias = SLEEP;
             _oracleBachSize = 50;
             _errorLimit = 1000;
             _timeOutSap = 3;
+
+            DataTable dt = server.GetSchedulerParam();
 
             if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
             {
@@ -317,9 +323,11 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         MemoryStream ms = new MemoryStream();
                         byte[] b = (byte[])dr["ETM_IMAGE"];
                         ms.Write(b, 0, Convert.ToInt32(b.Length));
+                        ms.Position = 0;
                         Bitmap bret = new Bitmap(ms, false);
+                        using (Bitmap original = bret)
+                            bret = resizeImage(original, new Size(18, 18));
                         ms.Dispose();
-                        bret = resizeImage(bret, new Size(18, 18));
                         _dicImagensMap.Add(dr["ETM_ID"].ToString(), bret);
                     }
                 }

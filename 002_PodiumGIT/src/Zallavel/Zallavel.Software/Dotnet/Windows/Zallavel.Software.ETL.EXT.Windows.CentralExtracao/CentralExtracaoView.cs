@@ -521,6 +521,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                                EventLogEntryType.Error);
 
                     _dtTableRegProcess = new DataTable();
+
+                    if (!_bgThreadRegProcess.IsBusy)
+                        _bgThreadRegProcess.RunWorkerAsync();
                 }
             }
         }
