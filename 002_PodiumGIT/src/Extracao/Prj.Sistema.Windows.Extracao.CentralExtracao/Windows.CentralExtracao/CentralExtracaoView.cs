@@ -282,7 +282,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 string tableId = ucFiltersGrid.grdFiltros.Rows[i].Cells[0].Value.ToString();
                 string tableName = ucFiltersGrid.grdFiltros.Rows[i].Cells[1].Value.ToString();
                 string fieldName = ucFiltersGrid.grdFiltros.Rows[i].Cells[2].Value.ToString();
-                string operador = ucFiltersGrid.grdFiltros.Rows[i].Cells[3].Value.ToString();
+                string operador = Convert.ToString(ucFiltersGrid.grdFiltros.Rows[i].Cells[3].Value);
                 string filtro = string.Empty;
                 if (ucFiltersGrid.grdFiltros.Rows[i].Cells[4].Value != null) {
                     filtro = ucFiltersGrid.grdFiltros.Rows[i].Cells[4].Value.ToString();
@@ -368,13 +368,13 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         private FrequenciaAgendamento GetFrequeciaAgendamento()
         {
-            switch (cbExecutionType.SelectedText)
+            switch (cbExecutionType.Text)
             {
                 case @"Uma única vez": return FrequenciaAgendamento.UmaUnicaVez;
                 case @"Toda hora": return FrequenciaAgendamento.TodaHora;
                 case @"Todo dia": return FrequenciaAgendamento.TodoDia;
                 case @"Toda semana": return FrequenciaAgendamento.TodaSemana;
-                case @"Toda mês": return FrequenciaAgendamento.TodaMes;
+                case @"Todo mês": return FrequenciaAgendamento.TodaMes;
                 default: return FrequenciaAgendamento.UmaUnicaVez;
             }
         }

@@ -135,6 +135,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                     if (!fShowMessage)
                     {
+                        dsCentralExtracao.ETL_PAINEL_PROCESSO.RejectChanges();
                         pwMessageBox.Show("Não foi possível salvar o registro!", MessageType.Error);
                         _procesTask = false;
                         AtualizaGrid(true);
@@ -174,6 +175,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 }
                 ETLUtils.ETLWriteEventLog("PW.ETL", msg, EventLogEntryType.Error);
 
+                dsCentralExtracao.ETL_PAINEL_PROCESSO.RejectChanges();
                 if (!string.IsNullOrEmpty(stateIndex2))
                     server.RemoveRegPainel(stateIndex2);
 
@@ -278,6 +280,12 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             ExtracaoArquivos frmUpDownLoad;
 
             string dirPath = GetDirectory();
+            if (_dtSisRemParams.Rows.Count <= 0 || _dtSisRemParams.Rows[0].IsNull("ESP_PARAMS"))
+            {
+                pwMessageBox.Show("Não foram encontrados parâmetros para esta Extração, favor verificar no cadastro de Sistemas Remotos.", MessageType.Warning);
+                _procesUpDown = false;
+                return;
+            }
             bool encodingFiles = GetEncodingFiles();
 
             frmUpDownLoad = new ExtracaoArquivos(dirPath, encodingFiles);
@@ -298,6 +306,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         private string GetDirectory()
         {
             FillDtSisRemParams();
+            if (_dtSisRemParams.Rows.Count <= 0 || _dtSisRemParams.Rows[0].IsNull("ESP_PARAMS"))
+                return null;
             byte[] aux2 = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
             ETLParams pParams = (ETLParams)Utils.DeSerializeObject(aux2);
 
@@ -465,10 +475,11 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 Image image = grid.GetRowCellValue(e.RowHandle, grid.Columns["Image_Tipo"]) as Bitmap;
 
-                using (Graphics graphics = Graphics.FromImage(new Bitmap(1, 1)))
+                using (Bitmap scratch = new Bitmap(1, 1))
+                using (Graphics graphics = Graphics.FromImage(scratch))
+                using (Font font = new Font("Tahoma", 8.0f, System.Drawing.FontStyle.Bold, GraphicsUnit.Point))
                 {
-                    SizeF strLength = graphics.MeasureString(e.DisplayText,
-                    new Font("Tahoma", 8.0f, System.Drawing.FontStyle.Bold, GraphicsUnit.Point));
+                    SizeF strLength = graphics.MeasureString(e.DisplayText, font);
 
                     int imgLocationX = e.Bounds.Location.X + (int)strLength.Width + 8;
                     e.Graphics.DrawImage(image, imgLocationX, e.Bounds.Location.Y + 1);
