@@ -46,8 +46,16 @@ namespace Zallavel.ETL.Tests
         {
             Open();
 
-            Drive<CadastroSistemaRemoto>(() => ComboButton("Incluir"), cadastro => Save(cadastro, "Filial Sul"));
+            Control("CREATE TRIGGER RECUSA BEFORE INSERT ON ETL_SISTEMA_REMOTO BEGIN SELECT RAISE(ABORT, 'recusado'); END;");
+            Drive<CadastroSistemaRemoto>(() => ComboButton("Incluir"), cadastro =>
+            {
+                Save(cadastro, "Filial Sul");
+                Assert.Equal("Não foi possível salvar o Sistema Remoto.", LastMessage);
+                Control("DROP TRIGGER RECUSA");
+                Save(cadastro, "Filial Sul");
+            });
             Assert.Contains("Filial Sul", RemoteSystems());
+            Assert.Equal(1L, Control("SELECT COUNT(*) FROM ETL_SISTEMA_REMOTO WHERE ERS_DESC = 'Filial Sul'"));
 
             Select("ERP Matriz");
             Drive<CadastroSistemaRemoto>(() => ComboButton("Editar"), cadastro => Save(cadastro, "ERP Central"));

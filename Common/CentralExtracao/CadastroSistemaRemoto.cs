@@ -79,6 +79,7 @@ namespace Zallavel.Software.ETL.EXT.Common.CentralExtracao
             crcSistemaRemoto.AppServer.ApplyChanges(crcSistemaRemoto.BusinessObjectClientInfo, changes, ref saved, WindowsProcTools.SessionID);
             if (!saved)
             {
+                _dtSistemaRemoto.RejectChanges();
                 WindowsProcTools.ShowMessage("Não foi possível salvar o Sistema Remoto.", MessageType.Error);
                 return;
             }
