@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Data.SqlClient;
 using System.IO;
 using Xunit;
 using Zallavel.Software.ETL.EXT.Common.Connectors.Database;
@@ -193,6 +194,17 @@ namespace Zallavel.ETL.Tests
 
             ETLException error = Assert.Throws<ETLException>(() => connector.Setup(DataSource(true, "inexistente", "CLIENTE"), true, jobParams));
             Assert.Contains("inexistente.xml", error.Message);
+        }
+
+        [Fact]
+        public void TheConnectionStringOfADataSourceRowKeepsAPasswordWithSemicolonAndEquals()
+        {
+            Assert.Equal("Data Source=srv;Initial Catalog=vendas;User ID=sa;Password=segredo",
+                ETLDataUtils.BuildConnectionString(ETLDatabaseType.SQLServer, "srv", "vendas", "sa", "segredo"));
+
+            SqlConnectionStringBuilder built = new SqlConnectionStringBuilder(ETLDataUtils.BuildConnectionString(ETLDatabaseType.SQLServer, "srv", "vendas", "sa", "se;gre=do"));
+            Assert.Equal("se;gre=do", built.Password);
+            Assert.Equal("vendas", built.InitialCatalog);
         }
     }
 }

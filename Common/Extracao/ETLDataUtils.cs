@@ -51,18 +51,29 @@ namespace Zallavel.Software.ETL.EXT.Common.Extracao
             switch (type)
             {
                 case ETLDatabaseType.SQLServer:
-                    return string.Format("Data Source={0};Initial Catalog={1};User ID={2};Password={3}", server, database, user, password);
+                    return ConnectionString(type, "Data Source", server, "Initial Catalog", database, "User ID", user, "Password", password);
                 case ETLDatabaseType.Oracle:
-                    return string.Format("Data Source={0};User ID={1};Password={2}", server, user, password);
+                    return ConnectionString(type, "Data Source", server, "User ID", user, "Password", password);
                 case ETLDatabaseType.MySql:
-                    return string.Format("Server={0};Database={1};Uid={2};Pwd={3}", server, database, user, password);
+                    return ConnectionString(type, "Server", server, "Database", database, "Uid", user, "Pwd", password);
                 case ETLDatabaseType.Teradata:
-                    return string.Format("Data Source={0};Database={1};User Id={2};Password={3}", server, database, user, password);
+                    return ConnectionString(type, "Data Source", server, "Database", database, "User Id", user, "Password", password);
                 case ETLDatabaseType.ODBC:
-                    return string.Format("DSN={0};Uid={1};Pwd={2}", server, user, password);
+                    return ConnectionString(type, "DSN", server, "Uid", user, "Pwd", password);
                 default:
-                    return string.Format("Data Source={0}", database);
+                    return ConnectionString(type, "Data Source", database);
             }
+        }
+
+        /// <summary>
+        /// Pares chave, valor na cadeia de conexão; um valor com ; = ou aspas vai entre aspas (chaves no ODBC).
+        /// </summary>
+        static string ConnectionString(ETLDatabaseType type, params string[] keysAndValues)
+        {
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder(type == ETLDatabaseType.ODBC);
+            for (int i = 0; i < keysAndValues.Length; i += 2)
+                builder[keysAndValues[i]] = keysAndValues[i + 1] ?? string.Empty;
+            return builder.ConnectionString;
         }
 
         static DbConnection Open(string connectionFile)
