@@ -137,7 +137,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Extracao
             string tableName = table.Contains(".") ? table.Substring(table.LastIndexOf('.') + 1) : table;
             using (DbConnection connection = Open(connectionFile))
             {
-                return connection.GetSchema("Columns", new string[] { null, null, tableName });
+                return connection.GetSchema("Columns", new string[] { null, string.IsNullOrEmpty(schema) ? null : schema, tableName });
             }
         }
 
