@@ -149,7 +149,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Extracao
                             i++;
                         }
                         i--;
-                        where.AppendFormat("{0} IN ({1})", parameter.Name, string.Join(", ", markers.ToArray()));
+                        where.AppendFormat("{0} IN ({1})", parameter.Name, markers.Count == 0 ? "NULL" : string.Join(", ", markers.ToArray()));
                     }
                     else
                         where.AppendFormat("{0} {1} {2}", parameter.Name, GetSqlOperator(parameter.Operation), AddParameter(command, parameter.Value));
