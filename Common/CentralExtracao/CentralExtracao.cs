@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.IO;
+using System.Runtime.Serialization;
 
 namespace Zallavel.Software.ETL.EXT.Common.CentralExtracao
 {
@@ -16,6 +18,15 @@ namespace Zallavel.Software.ETL.EXT.Common.CentralExtracao
             DataSetName = "CentralExtracao";
             ETL_PAINEL_PROCESSO = new ETL_PAINEL_PROCESSODataTable();
             Tables.Add(ETL_PAINEL_PROCESSO);
+        }
+
+        /// <summary>
+        /// Desserialização: as tabelas do construtor padrão com as linhas do DiffGram serializado.
+        /// </summary>
+        protected CentralExtracao(SerializationInfo info, StreamingContext context)
+            : this()
+        {
+            ReadXml(new StringReader(info.GetString("XmlDiffGram")), XmlReadMode.DiffGram);
         }
 
         public ETL_PAINEL_PROCESSODataTable ETL_PAINEL_PROCESSO { get; private set; }
@@ -68,6 +79,15 @@ namespace Zallavel.Software.ETL.EXT.Common.SistemaRemotoParams
             table.Columns.Add("ETM_XML", typeof(string));
             table.Columns.Add("INT_ID", typeof(string));
             table.Columns.Add("ETC_ID", typeof(string));
+        }
+
+        /// <summary>
+        /// Desserialização: as tabelas do construtor padrão com as linhas do DiffGram serializado.
+        /// </summary>
+        protected SistemaRemotoParams(SerializationInfo info, StreamingContext context)
+            : this()
+        {
+            ReadXml(new StringReader(info.GetString("XmlDiffGram")), XmlReadMode.DiffGram);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.IO;
+using System.Runtime.Serialization;
 
 namespace Zallavel.Software.ETL.EXT.Common.Extracao
 {
@@ -31,6 +33,15 @@ namespace Zallavel.Software.ETL.EXT.Common.Extracao
             DataTable filtragem = AddTable(new DataTable("Filtragem"), "TabelaEntrada", "CampoEntrada", "DefaultValue", "DefaultOperator", "DefaultCondition");
             filtragem.Columns.Add("SourceFilter", typeof(bool)).DefaultValue = true;
             AddChild(tabela, filtragem, "TabelaFiltragem");
+        }
+
+        /// <summary>
+        /// Desserialização: as tabelas do construtor padrão com as linhas do DiffGram serializado.
+        /// </summary>
+        protected ExtracaoDataSet(SerializationInfo info, StreamingContext context)
+            : this()
+        {
+            ReadXml(new StringReader(info.GetString("XmlDiffGram")), XmlReadMode.DiffGram);
         }
 
         public FonteDeDadosDataTable FonteDeDados { get; private set; }
