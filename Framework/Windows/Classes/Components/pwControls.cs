@@ -62,6 +62,13 @@ namespace Zallavel.Software.Framework.Windows.Classes.Components
                 _boundList.ListChanged += OnBoundListChanged;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _boundList != null)
+                _boundList.ListChanged -= OnBoundListChanged;
+            base.Dispose(disposing);
+        }
+
         void OnBoundListChanged(object sender, ListChangedEventArgs e)
         {
             if (CurrentCell != null || Rows.Count == 0)
