@@ -100,7 +100,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 				{
 					ETLDatabaseType _type = (ETLDatabaseType)Enum.Parse(typeof(ETLDatabaseType), ETLDataUtils.GetDatabaseTypeFromConnection(this.WindowsProcTools, _connectionFile));
 
-					if (_type == ETLDatabaseType.mssql)
+					if (_type == ETLDatabaseType.SQLServer)
 					{
 						LoadSchemas();
 						if (_schemaName != String.Empty)

@@ -189,7 +189,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             string dbTable = Convert.ToString(drSource["BD_Tabela"]);
             string connectionFile = Convert.ToString(drSource["BD_ConnectionFile"]);
 
-            ETLDatabaseType dbType = ETLDatabaseType.MSSQLServer;
+            ETLDatabaseType dbType = ETLDatabaseType.SQLServer;
             string DBConnectionString = string.Empty;
             string dbName = string.Empty;
             if (connectionFile == string.Empty)

@@ -236,7 +236,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 
         private string GetTableFullName(string tableOwner, string tableName)
         {
-            if (DataAccess.DatabaseType == ETLDatabaseType.MSSql)
+            if (DataAccess.DatabaseType == ETLDatabaseType.SQLServer)
                 return tableName.Contains(".") ? tableName.Split('.')[1].ToString() : tableName;
             else
                 return tableName;
@@ -1037,7 +1037,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                             }
                         }
                     }
-                    else if (DataAccess.DatabaseType == ETLDatabaseType.MSSql || DataAccess.DatabaseType == ETLDatabaseType.MySql)
+                    else if (DataAccess.DatabaseType == ETLDatabaseType.SQLServer || DataAccess.DatabaseType == ETLDatabaseType.MySql)
                     {
                         DbCommand command = DataAccess.CreateCommand(string.Format("SELECT * FROM {0} WHERE 0=1", dataTableName));
                         using (DbDataReader reader = command.ExecuteReader(CommandBehavior.SchemaOnly))
@@ -1510,7 +1510,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                     else
                     {
 
-                        if (DataAccess.DatabaseType == ETLDatabaseType.MSSql)
+                        if (DataAccess.DatabaseType == ETLDatabaseType.SQLServer)
                         {
                             dtErros = DataAccessBatchInsert(dtDestination);
                         }

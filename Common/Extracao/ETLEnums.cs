@@ -6,10 +6,6 @@ namespace Zallavel.Software.ETL.EXT.Common.Extracao
     public enum ETLDatabaseType
     {
         SQLServer,
-        SqlServer = SQLServer,
-        MSSQLServer = SQLServer,
-        mssql = SQLServer,
-        MSSql = SQLServer,
         Oracle,
         MySql,
         Teradata,

@@ -220,7 +220,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
             if (!WorkOffLine)
             {
                 // Verifica tipo de banco de dado, caso for sqlserver exibe componente de schema
-                if (connectorType == ETLDatabaseType.SqlServer)
+                if (connectorType == ETLDatabaseType.SQLServer)
                 {
                     pnlSchema.Visible = true;
                     SetSchema();
