@@ -37,7 +37,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             this.edtCampoGUID = new Zallavel.Software.Framework.Windows.Classes.Components.pwLabelEdit();
             this.lbeConnection = new Zallavel.Software.Framework.Windows.Classes.Components.pwLabelEdit();
             this.divBancoDados = new Zallavel.Software.Framework.Windows.Classes.Components.pwDivison();
-            this.pwButtonpwButton_BD_TestarConexao = new Zallavel.Software.Framework.Windows.Classes.Components.pwButton();
+            this.pwButton_BD_TestarConexao = new Zallavel.Software.Framework.Windows.Classes.Components.pwButton();
             this.pwButton_BD_CriarView = new Zallavel.Software.Framework.Windows.Classes.Components.pwButton();
             this.pnlDB.SuspendLayout();
             this.pwGroupBox1.SuspendLayout();
@@ -50,7 +50,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             this.pnlDB.Controls.Add(this.pwGroupBox1);
             this.pnlDB.Controls.Add(this.lbeConnection);
             this.pnlDB.Controls.Add(this.divBancoDados);
-            this.pnlDB.Controls.Add(this.pwButtonpwButton_BD_TestarConexao);
+            this.pnlDB.Controls.Add(this.pwButton_BD_TestarConexao);
             this.pnlDB.Controls.Add(this.pwButton_BD_CriarView);
             this.pnlDB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlDB.Location = new System.Drawing.Point(0, 0);
@@ -183,29 +183,29 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             this.divBancoDados.TabIndex = 27;
             this.divBancoDados.Texto = "Banco de Dados";
             // 
-            // pwButtonpwButton_BD_TestarConexao
+            // pwButton_BD_TestarConexao
             // 
-            this.pwButtonpwButton_BD_TestarConexao.BackColor = System.Drawing.Color.Transparent;
-            this.pwButtonpwButton_BD_TestarConexao.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.pwButtonpwButton_BD_TestarConexao.ButtonStyle = Zallavel.Software.Framework.Windows.Classes.Components.pwButton.ButtonStyles.Normal;
-            this.pwButtonpwButton_BD_TestarConexao.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.pwButtonpwButton_BD_TestarConexao.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
-            this.pwButtonpwButton_BD_TestarConexao.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(120)))), ((int)(((byte)(144)))));
-            this.pwButtonpwButton_BD_TestarConexao.GradientStyle = Zallavel.Software.Framework.Windows.Classes.Components.pwButton.GradientStyles.Horizontal;
-            this.pwButtonpwButton_BD_TestarConexao.Location = new System.Drawing.Point(12, 66);
-            this.pwButtonpwButton_BD_TestarConexao.Name = "pwButtonpwButton_BD_TestarConexao";
-            this.pwButtonpwButton_BD_TestarConexao.NormalBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(120)))), ((int)(((byte)(144)))));
-            this.pwButtonpwButton_BD_TestarConexao.NormalColorA = System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(214)))), ((int)(((byte)(222)))));
-            this.pwButtonpwButton_BD_TestarConexao.NormalColorB = System.Drawing.Color.White;
-            this.pwButtonpwButton_BD_TestarConexao.OverBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(120)))), ((int)(((byte)(144)))));
-            this.pwButtonpwButton_BD_TestarConexao.OverColorA = System.Drawing.Color.FromArgb(((int)(((byte)(189)))), ((int)(((byte)(200)))), ((int)(((byte)(210)))));
-            this.pwButtonpwButton_BD_TestarConexao.OverColorB = System.Drawing.Color.White;
-            this.pwButtonpwButton_BD_TestarConexao.Round = 4;
-            this.pwButtonpwButton_BD_TestarConexao.Size = new System.Drawing.Size(95, 23);
-            this.pwButtonpwButton_BD_TestarConexao.SmoothingQuality = Zallavel.Software.Framework.Windows.Classes.Components.pwButton.SmoothingQualities.AntiAlias;
-            this.pwButtonpwButton_BD_TestarConexao.TabIndex = 2;
-            this.pwButtonpwButton_BD_TestarConexao.Text = "Testar Conexão";
-            this.pwButtonpwButton_BD_TestarConexao.Click += new System.EventHandler(this.pwButtonpwButton_BD_TestarConexão_Click);
+            this.pwButton_BD_TestarConexao.BackColor = System.Drawing.Color.Transparent;
+            this.pwButton_BD_TestarConexao.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.pwButton_BD_TestarConexao.ButtonStyle = Zallavel.Software.Framework.Windows.Classes.Components.pwButton.ButtonStyles.Normal;
+            this.pwButton_BD_TestarConexao.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.pwButton_BD_TestarConexao.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
+            this.pwButton_BD_TestarConexao.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(120)))), ((int)(((byte)(144)))));
+            this.pwButton_BD_TestarConexao.GradientStyle = Zallavel.Software.Framework.Windows.Classes.Components.pwButton.GradientStyles.Horizontal;
+            this.pwButton_BD_TestarConexao.Location = new System.Drawing.Point(12, 66);
+            this.pwButton_BD_TestarConexao.Name = "pwButton_BD_TestarConexao";
+            this.pwButton_BD_TestarConexao.NormalBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(120)))), ((int)(((byte)(144)))));
+            this.pwButton_BD_TestarConexao.NormalColorA = System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(214)))), ((int)(((byte)(222)))));
+            this.pwButton_BD_TestarConexao.NormalColorB = System.Drawing.Color.White;
+            this.pwButton_BD_TestarConexao.OverBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(120)))), ((int)(((byte)(144)))));
+            this.pwButton_BD_TestarConexao.OverColorA = System.Drawing.Color.FromArgb(((int)(((byte)(189)))), ((int)(((byte)(200)))), ((int)(((byte)(210)))));
+            this.pwButton_BD_TestarConexao.OverColorB = System.Drawing.Color.White;
+            this.pwButton_BD_TestarConexao.Round = 4;
+            this.pwButton_BD_TestarConexao.Size = new System.Drawing.Size(95, 23);
+            this.pwButton_BD_TestarConexao.SmoothingQuality = Zallavel.Software.Framework.Windows.Classes.Components.pwButton.SmoothingQualities.AntiAlias;
+            this.pwButton_BD_TestarConexao.TabIndex = 2;
+            this.pwButton_BD_TestarConexao.Text = "Testar Conexão";
+            this.pwButton_BD_TestarConexao.Click += new System.EventHandler(this.pwButton_BD_TestarConexao_Click);
             // 
             // pwButton_BD_CriarView
             // 
@@ -249,7 +249,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 
         private Zallavel.Software.Framework.Windows.Classes.Components.pwPanel pnlDB;
         private Zallavel.Software.Framework.Windows.Classes.Components.pwDivison divBancoDados;
-        private Zallavel.Software.Framework.Windows.Classes.Components.pwButton pwButtonpwButton_BD_TestarConexao;
+        private Zallavel.Software.Framework.Windows.Classes.Components.pwButton pwButton_BD_TestarConexao;
         private Zallavel.Software.Framework.Windows.Classes.Components.pwButton pwButton_BD_CriarView;
         private Zallavel.Software.Framework.Windows.Classes.Components.pwLabelEdit lbeConnection;
         private Zallavel.Software.Framework.Windows.Classes.Components.pwCheckBox cbxControleRegsMortos;

@@ -348,17 +348,17 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                                                                 "Provavelmente esta extração foi criada utilizando um arquivo de conexão que não existe nesse servidor." + Environment.NewLine +
                                                                 "Será necessário informar um arquivo de conexão válido.", MessageType.Error);
 
-            lbeConnection_KeyPress(lbeConnection, null);
+            lbeConnection_TextChanged(lbeConnection, null);
         }
 
         private void SetFileConn()
         {
             BusinessObjectClientInfo cInfo = new BusinessObjectClientInfo();
             cInfo.BusinessServer = "Zallavel.Software.ETL.EXT.Servers.Extracao.ExtracaoObject.soap";
-            IETLServer TransferRoutine = (IETLServer)WindowsProcTools.DoCheckApplicationServer<IETLServer>(cInfo);
-            if (TransferRoutine == null) throw new ETLException("Não foi possivel obter a lista de conexões!");
+            IETLServer etlServer = WindowsProcTools.DoCheckApplicationServer<IETLServer>(cInfo);
+            if (etlServer == null) throw new ETLException("Não foi possivel obter a lista de conexões!");
 
-            List<string> listConnFiles = TransferRoutine.GetServerConnections();
+            List<string> listConnFiles = etlServer.GetServerConnections();
 
             foreach (string connectionFile in listConnFiles)
             {
@@ -446,7 +446,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             }
         }
 
-        private void pwButtonpwButton_BD_TestarConexão_Click(object sender, EventArgs e)
+        private void pwButton_BD_TestarConexao_Click(object sender, EventArgs e)
         {
             if (TestDBConnection())
                 ((StandardTransaction)DataSourceForm).WindowsProcTools.ShowMessage("Conexão realizada com sucesso", MessageType.Information);
@@ -462,27 +462,27 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             {
                 using (DatabaseCreateView frmFonte = new DatabaseCreateView())
                 {
-                    string spName = string.Empty;
+                    string schemaName = string.Empty;
                     string tableName = _tableName;
                     if (!_tableName.ToUpper().Contains("SELECT") && _tableName.Contains("."))
                     {
                         int dotIndex = _tableName.IndexOf('.');
-                        spName = _tableName.Substring(0, dotIndex++);
+                        schemaName = _tableName.Substring(0, dotIndex++);
                         tableName = _tableName.Substring(dotIndex, _tableName.Length - dotIndex);
                     }
 
                     frmFonte.DoCreateTransaction();
                     frmFonte.DataSourceId = _dataSourceId;
                     frmFonte.MainDataSet = _mainDataSet;
-                    frmFonte.SchemaName = spName;
+                    frmFonte.SchemaName = schemaName;
                     frmFonte.TableName = tableName;
                     frmFonte.ConnectionFile = StringConnection;
                     frmFonte.Distinct = _distinct;
 
                     if (frmFonte.ShowDialog(DataSourceForm) == DialogResult.OK)
                     {
-                        spName = frmFonte.SchemaName;
-                        _tableName = string.Format("{0}{1}", spName != string.Empty ? spName + "." : string.Empty, frmFonte.TableName);
+                        schemaName = frmFonte.SchemaName;
+                        _tableName = string.Format("{0}{1}", schemaName != string.Empty ? schemaName + "." : string.Empty, frmFonte.TableName);
                         _distinct = frmFonte.Distinct;
 
                         _mainDataSet.AcceptChanges();
@@ -513,7 +513,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             else
                 pwButton_BD_CriarView.Text = "Escolher tabela";
 
-            lbeConnection.InternalEdit.TextChanged += new EventHandler(lbeConnection_KeyPress);
+            lbeConnection.InternalEdit.TextChanged += new EventHandler(lbeConnection_TextChanged);
 
             SetFileConn();
         }
@@ -525,22 +525,22 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
         {
             get
             {
-                return ((StandardTransaction)(ParentForm as BasicTransaction)).WindowsProcTools;
+                return ((StandardTransaction)ParentForm).WindowsProcTools;
             }
         }
 
-        private void lbeConnection_KeyPress(object sender, EventArgs e)
+        private void lbeConnection_TextChanged(object sender, EventArgs e)
         {
-            pwButtonpwButton_BD_TestarConexao.Enabled = !string.IsNullOrEmpty(lbeConnection.InternalEdit.Text.Trim());
-            pwButton_BD_CriarView.Enabled = pwButtonpwButton_BD_TestarConexao.Enabled;
-            cbxControleLote.Enabled = pwButtonpwButton_BD_TestarConexao.Enabled;
+            pwButton_BD_TestarConexao.Enabled = !string.IsNullOrEmpty(lbeConnection.InternalEdit.Text.Trim());
+            pwButton_BD_CriarView.Enabled = pwButton_BD_TestarConexao.Enabled;
+            cbxControleLote.Enabled = pwButton_BD_TestarConexao.Enabled;
         }
 
         private void cmbFileConn_SelectedIndexChanged(object sender, EventArgs e)
         {
-            pwButtonpwButton_BD_TestarConexao.Enabled = cmbFileConn.SelectedIndex > -1;
-            pwButton_BD_CriarView.Enabled = pwButtonpwButton_BD_TestarConexao.Enabled;
-            cbxControleLote.Enabled = pwButtonpwButton_BD_TestarConexao.Enabled;
+            pwButton_BD_TestarConexao.Enabled = cmbFileConn.SelectedIndex > -1;
+            pwButton_BD_CriarView.Enabled = pwButton_BD_TestarConexao.Enabled;
+            cbxControleLote.Enabled = pwButton_BD_TestarConexao.Enabled;
         }
 
         private void cbxControleLote_CheckedChanged(object sender, EventArgs e)

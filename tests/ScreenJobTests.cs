@@ -24,7 +24,7 @@ namespace Zallavel.ETL.Tests
             pwComboBox connections = Field<pwComboBox>(panel, "cmbFileConn");
             Assert.Equal(2, connections.Items.Count);
             string origin = Choose(connections, "origem");
-            Field<pwButton>(panel, "pwButtonpwButton_BD_TestarConexao").PerformClick();
+            Field<pwButton>(panel, "pwButton_BD_TestarConexao").PerformClick();
             Assert.Equal("Conexão realizada com sucesso", LastMessage);
 
             Field<pwCheckBox>(panel, "cbxControleLote").Checked = true;
