@@ -237,7 +237,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
         private string GetTableFullName(string tableOwner, string tableName)
         {
             if (DataAccess.DatabaseType == ETLDatabaseType.SQLServer)
-                return tableName.Contains(".") ? tableName.Split('.')[1].ToString() : tableName;
+                return tableName.Contains(".") ? tableName.Split('.')[1] : tableName;
             else
                 return tableName;
         }
@@ -315,11 +315,11 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                         parameter.Value = Condition.Undefined;
                         parameter.Operation = Operator.CloseBracket;
                         parameter.Condition = Condition.And;
-                        ((Filters)[cont - 1] as ParameterInfo).Condition = Condition.Undefined;
+                        Filters[cont - 1].Condition = Condition.Undefined;
                     }
                     else
                     {
-                        if ((parameter.Value) is string && Convert.ToString(parameter.Value) == ("<<GUID>>"))
+                        if (parameter.Value is string && Convert.ToString(parameter.Value) == "<<GUID>>")
                             parameter.Value = ETLContext.GetThreadID();
 
                         string paramName = parameter.Name;
@@ -339,10 +339,10 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                     cont++;
                 }
 
-                ((Filters[Filters.Count - 1]) as ParameterInfo).Condition = Condition.Undefined;
+                Filters[Filters.Count - 1].Condition = Condition.Undefined;
 
-                if (((Filters[Filters.Count - 1]) as ParameterInfo).Operation == Operator.CloseBracket)
-                    ((Filters[Filters.Count - 2]) as ParameterInfo).Condition = Condition.Undefined;
+                if (Filters[Filters.Count - 1].Operation == Operator.CloseBracket)
+                    Filters[Filters.Count - 2].Condition = Condition.Undefined;
 
                 DataAccess.AddWhereClause(command, Filters);
             }
@@ -376,9 +376,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 
                 TraceSQL(command);
 
-                DbDataReader dr = command.ExecuteReader();
-
-                return dr;
+                return command.ExecuteReader();
             }
             catch (Exception e)
             {
@@ -605,8 +603,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             else
                 AddLog("Extraindo dados da origem (BD)");
 
-            DbDataReader result = GetDataReader();
-            return result;
+            return GetDataReader();
         }
 
         public override void doBeforeExtraction(ETLExtraction extraction)
@@ -861,10 +858,10 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             if (lstauxTableNames != null && lstauxTableNames.Count > 1)
             {
                 foreach (string auxTable in lstauxTableNames)
-                    _tableNames.Add(auxTable.Contains(".") ? auxTable.Split('.')[1].ToString() : auxTable);
+                    _tableNames.Add(auxTable.Contains(".") ? auxTable.Split('.')[1] : auxTable);
             }
             else if (sTable != String.Empty)
-                _tableNames.Add(sTable.Contains(".") && !sqlQuery ? sTable.Split('.')[1].ToString() : sTable);
+                _tableNames.Add(sTable.Contains(".") && !sqlQuery ? sTable.Split('.')[1] : sTable);
 
             _dataSourceRow = dataSourceRow;
         }
@@ -934,7 +931,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             return "Banco de Dados";
         }
 
-        private Dictionary<string, List<DataColumn>> GetUniqueConstrints(DataTable dtDestination)
+        private Dictionary<string, List<DataColumn>> GetUniqueConstraints(DataTable dtDestination)
         {
             ParameterList parameters = new ParameterList();
             Dictionary<string, List<DataColumn>> lstUnique = new Dictionary<string, List<DataColumn>>();
@@ -1061,7 +1058,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                     }
                     try
                     {
-                        Dictionary<string, List<DataColumn>> lstUnique = GetUniqueConstrints(dtStructure);
+                        Dictionary<string, List<DataColumn>> lstUnique = GetUniqueConstraints(dtStructure);
                         foreach (string consName in lstUnique.Keys)
                         {
                             UniqueConstraint unique = new UniqueConstraint(consName, lstUnique[consName].ToArray());
@@ -1084,7 +1081,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                 {
                     foreach (DataColumn column in dtStructure.PrimaryKey)
                     {
-                        if (!_primaryKeys.Contains(Convert.ToString(column.ColumnName)))
+                        if (!_primaryKeys.Contains(column.ColumnName))
                             _primaryKeys.Add(column.ColumnName);
                     }
                 }
@@ -1092,7 +1089,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                 {
                     foreach (DataRow pk in drPK)
                     {
-                        if (dtStructure.TableName.ToString() == pk["TabelaPK"].ToString() &&
+                        if (dtStructure.TableName == pk["TabelaPK"].ToString() &&
                             dtStructure.Columns.Contains(pk["CampoPK"].ToString()) &&
                             !_primaryKeys.Contains(Convert.ToString(pk["CampoPK"])))
                             _primaryKeys.Add(Convert.ToString(pk["CampoPK"]));
@@ -1132,7 +1129,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             
             DataTable dtStructureDest = DataAccess.GetTableStructure(dtDestination.TableName);
             foreach (DataColumn column in dtStructureDest.PrimaryKey)
-                if (!keys.Contains(Convert.ToString(column.ColumnName)))
+                if (!keys.Contains(column.ColumnName))
                     keys.Add(column.ColumnName);
 
             if (keys.Count == 0)
@@ -1327,8 +1324,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                 view.RowStateFilter = DataViewRowState.Added;
                 if (view.Count != 0)
                 {
-                    DataTable dtApply = null;
-                    dtApply = dtDestination.Clone();
+                    DataTable dtApply = dtDestination.Clone();
                     dtApply.Merge(view.ToTable());
                     try
                     {
@@ -1430,7 +1426,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
             return false;
         }
 
-        private Dictionary<string, DataColumn[]> GetConstrainst(DataTable dtDestination)
+        private Dictionary<string, DataColumn[]> GetConstraints(DataTable dtDestination)
         {
             Dictionary<string, DataColumn[]> lstUnique = new Dictionary<string, DataColumn[]>();
             foreach (Constraint constra in dtDestination.Constraints)
@@ -1443,7 +1439,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 
             if (dtDestination.ExtendedProperties.Contains("NAO_VERIFICADA"))
             {
-                Dictionary<string, List<DataColumn>> aux = GetUniqueConstrints(dtDestination);
+                Dictionary<string, List<DataColumn>> aux = GetUniqueConstraints(dtDestination);
                 foreach (string consName in aux.Keys)
                 {
                     if (!lstUnique.ContainsKey(consName))
@@ -1603,8 +1599,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                 viewAux.RowStateFilter = DataViewRowState.Added;
                 if (viewAux.Count != 0)
                 {
-                    DataTable dtApplyAux = null;
-                    dtApplyAux = dtApply.Clone();
+                    DataTable dtApplyAux = dtApply.Clone();
                     dtApplyAux.Merge(viewAux.ToTable());
                     DataAccessBatchInsertOracle(dtApplyAux, viewAux);
                 }
@@ -1639,10 +1634,10 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
         private DataTable DataAccessBatchInsert(DataTable dtDestination)
         {
             string tabela = dtDestination.TableName;
-            DataTable tAux = null;
+            DataTable dtErros = null;
             try
             {
-                tAux = DataAccess.BatchInsert(dtDestination, true);
+                dtErros = DataAccess.BatchInsert(dtDestination, true);
             }
             catch (Exception excPW)
             {
@@ -1653,7 +1648,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                 ETLUtils.ETLWriteEventLog("PW.ETL", strError, EventLogEntryType.Error);
             }
 
-            return tAux;
+            return dtErros;
         }
 
         private static int SetRowError(DataView view, DataTable dtApply, FrameworkDataBaseException fdbEx, DataColumn dcError)
@@ -1878,7 +1873,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
                     fieldMappings.Add(pair.Key, pair.Value);
             }
             foreach (KeyValuePair<string, ETLBaseFormula> formula in base.Formulas)
-                ((Dictionary<string, ETLBaseFormula>)newConnector.Formulas).Add(formula.Key, formula.Value);
+                newConnector.Formulas.Add(formula.Key, formula.Value);
             newConnector.Setup(DataSourceRow, Mappings.Count > 0, base.CurrentJobParams);
 
             return newConnector;
@@ -1915,9 +1910,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 
         protected override DbDataReader ExtractData(ETLSondaConnector classe, String TableName)
         {
-            DataTable dt = new DataTable();
-
-            return dt.CreateDataReader();
+            return new DataTable().CreateDataReader();
         }
 
         public void AtualizaStatusSondaConnector(ETLSondaConnector classe)
@@ -1927,8 +1920,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 
         public ETLSondaConnector GetSondaConnector(string value)
         {
-            ETLSondaConnector aux = null;
-            return aux;
+            return null;
         }
 
         #endregion
