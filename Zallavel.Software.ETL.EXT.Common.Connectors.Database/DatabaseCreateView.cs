@@ -98,9 +98,9 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 			{
 				try
 				{
-					ETLDatabaseType _type = (ETLDatabaseType)Enum.Parse(typeof(ETLDatabaseType), ETLDataUtils.GetDatabaseTypeFromConnection(this.WindowsProcTools, _connectionFile));
+					ETLDatabaseType dbType = (ETLDatabaseType)Enum.Parse(typeof(ETLDatabaseType), ETLDataUtils.GetDatabaseTypeFromConnection(this.WindowsProcTools, _connectionFile));
 
-					if (_type == ETLDatabaseType.SQLServer)
+					if (dbType == ETLDatabaseType.SQLServer)
 					{
 						LoadSchemas();
 						if (_schemaName != String.Empty)
@@ -206,10 +206,10 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 		private void LoadTableColumns()
 		{
 			string tableName = String.Empty;
-			pwListBox _plb = pwListBox_Origem_Tabelas;
-			if (_plb.SelectedItems.Count > 0)
+			pwListBox plb = pwListBox_Origem_Tabelas;
+			if (plb.SelectedItems.Count > 0)
 			{
-				tableName = _plb.GetItemText(_plb.SelectedItem);
+				tableName = plb.GetItemText(plb.SelectedItem);
 
 				if (rbOneTable.Checked)
 				{
@@ -220,7 +220,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 				{
 					try
 					{
-						ETLDatabaseType _type = (ETLDatabaseType)Enum.Parse(typeof(ETLDatabaseType), ETLDataUtils.GetDatabaseTypeFromConnection(this.WindowsProcTools, _connectionFile));
+						ETLDatabaseType dbType = (ETLDatabaseType)Enum.Parse(typeof(ETLDatabaseType), ETLDataUtils.GetDatabaseTypeFromConnection(this.WindowsProcTools, _connectionFile));
 
 						string schema = String.Empty;
 						if ((lbSchemas.Items.Count > 0) && (lbSchemas.SelectedIndex != -1))
@@ -271,7 +271,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 			_schemaName = String.Empty;
 			_tableName = String.Empty;
 			_distinct = cbDistinct.Checked;
-			pwListBox _plb;
+			pwListBox plb;
 			if (rbOneTable.Checked)
 			{
 				if ((lbSchemas.Items.Count > 0) && (lbSchemas.SelectedItems.Count == 0))
@@ -280,8 +280,8 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 						Zallavel.Software.Framework.Windows.Forms.Components.MessageType.Information);
 					return;
 				}
-				_plb = this.pwListBox_Origem_Tabelas;
-				if (_plb.SelectedItems.Count == 0)
+				plb = this.pwListBox_Origem_Tabelas;
+				if (plb.SelectedItems.Count == 0)
 				{
 					WindowsProcTools.ShowMessage("É necessário escolher uma tabela.",
 						Zallavel.Software.Framework.Windows.Forms.Components.MessageType.Information);
@@ -289,7 +289,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database
 				}
 				if (lbSchemas.Items.Count > 0)
 					_schemaName = lbSchemas.GetItemText(lbSchemas.SelectedItem);
-				_tableName = _plb.GetItemText(_plb.SelectedItem);
+				_tableName = plb.GetItemText(plb.SelectedItem);
 			}
 			else if (rbMultipleTables.Checked)
 			{

@@ -477,10 +477,10 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
                 // Quebra schema e table
                 if (_tableName.Contains('.'))
                 {
-                    string[] id = _tableName.Split(',');
+                    string[] tables = _tableName.Split(',');
 
                     // Table
-                    _tableName = String.Join(",", id.Select(t => t.Substring(t.IndexOf('.') + 1)).ToArray());
+                    _tableName = String.Join(",", tables.Select(t => t.Substring(t.IndexOf('.') + 1)).ToArray());
                 }
 
                 // Busca table

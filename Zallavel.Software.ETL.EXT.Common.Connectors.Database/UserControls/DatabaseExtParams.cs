@@ -137,17 +137,17 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
 
         private void cbParameters_CheckedChanged(object sender, EventArgs e)
         {
-            JobParam removeSource = _jobParameters.FindParam(this.paramName);
-            if (removeSource == null)
+            JobParam jobParam = _jobParameters.FindParam(this.paramName);
+            if (jobParam == null)
             {
-                removeSource = new JobParam();
-                removeSource.Name = this.paramName;
-                removeSource.PromptText = this.paramDescription;
-                removeSource.Value = cbParameters.Checked;
-                _jobParameters.AddJobParam(removeSource);
+                jobParam = new JobParam();
+                jobParam.Name = this.paramName;
+                jobParam.PromptText = this.paramDescription;
+                jobParam.Value = cbParameters.Checked;
+                _jobParameters.AddJobParam(jobParam);
             }
             else
-                removeSource.Value = cbParameters.Checked;
+                jobParam.Value = cbParameters.Checked;
         }
 
         public bool ValidateJobConnParams(out string ErrorMessage)
