@@ -201,7 +201,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     }
                     DefineParametrosExtracao(idTask);
 
-                    SubmeterExecucaoScheduler(idTask, clientId, _codgoMapeamento);
+                    SubmeterExecucaoScheduler(idTask, clientId, _codigoMapeamento);
 
                     if (!DicJobStatus.ContainsKey(idTask))
                         DicJobStatus.Add(idTask, (int)dr["EPP_STATUS"]);

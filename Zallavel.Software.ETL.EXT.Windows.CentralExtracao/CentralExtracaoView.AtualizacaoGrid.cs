@@ -122,7 +122,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         // processar a grid de Processos
         private void btnProcessoProcessar_ItemClick(object sender, ItemClickEventArgs e)
         {
-            InicializaCompentesProcessamento();
+            InicializaComponentesProcessamento();
             OpenClose(CollapseAction.Close);
         }
         
@@ -183,7 +183,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             if (view.ParentView == null)
                 return;
 
-            _codgoMapeamento = view.GetRowCellValue(view.FocusedRowHandle, view.Columns["Codigo"]).ToString();  //Codigo
+            _codigoMapeamento = view.GetRowCellValue(view.FocusedRowHandle, view.Columns["Codigo"]).ToString();  //Codigo
             _idMapeamento = view.GetRowCellValue(view.FocusedRowHandle, view.Columns["Id"]).ToString();
             _idTipoConexao = view.GetRowCellValue(view.FocusedRowHandle, view.Columns["Id_Tipo"]).ToString();
             _conexao = view.GetRowCellValue(view.FocusedRowHandle, view.Columns["Conexao"]).ToString();
@@ -531,7 +531,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
             _procesUpDown = true;
 
-            var update = server.AtualizaConfiguracoesETL(_errorLimit, _oracleBachSize, _numDias, _timeOutSap);
+            var update = server.AtualizaConfiguracoesETL(_errorLimit, _oracleBatchSize, _numDias, _timeOutSap);
 
             if (update)
             {
@@ -705,7 +705,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 pwMessageBox.Show("Não foi Possível atualizar o Grid de Extrações", ex.Message, ex.StackTrace);
             }
 
-            _openHeigth = 400;
+            _openHeight = 400;
             sspBottom.Items["tssMessage"].Text = " ";
             sspBottom.Refresh();
             Cursor = Cursors.Default;

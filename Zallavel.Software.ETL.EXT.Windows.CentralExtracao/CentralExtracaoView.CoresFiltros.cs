@@ -235,18 +235,18 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
 
 
-        private string GetColorByStatus(StatusJob status, string messageExceprion)
+        private string GetColorByStatus(StatusJob status, string messageException)
         {
-            messageExceprion = messageExceprion ?? string.Empty;
-            if (messageExceprion == "Falha ao tentar executar a Extração - Verificar Log." || messageExceprion.Contains("Tarefa Abortada Limite de Erros") || messageExceprion.Contains("Finalizada com Erro"))
+            messageException = messageException ?? string.Empty;
+            if (messageException == "Falha ao tentar executar a Extração - Verificar Log." || messageException.Contains("Tarefa Abortada Limite de Erros") || messageException.Contains("Finalizada com Erro"))
                 return "#FE2E2E";
-            else if (messageExceprion != null && ((messageExceprion.Contains("Total de registros") && !messageExceprion.Contains("Falhas: '0'")) || messageExceprion.Contains("Observações")))
+            else if (messageException != null && ((messageException.Contains("Total de registros") && !messageException.Contains("Falhas: '0'")) || messageException.Contains("Observações")))
                 return "#FF6600";
-            else if (messageExceprion == "Não existem dados a serem carregados")
+            else if (messageException == "Não existem dados a serem carregados")
                 return "#585858";
-            else if ((messageExceprion.Contains("Total de registros")) && messageExceprion.Contains("Falhas: '0'"))
+            else if ((messageException.Contains("Total de registros")) && messageException.Contains("Falhas: '0'"))
             {
-                if (messageExceprion.Contains("Observações"))
+                if (messageException.Contains("Observações"))
                     return "#FF6600";
                 else
                     return "#2E8B57";
@@ -282,11 +282,11 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         }
 
 
-        private void InicializaCompentesProcessamento()
+        private void InicializaComponentesProcessamento()
         {
             FillDtSisRemParams();
 
-            grpAgendamento.Text = "Informações do Agendamento:  " + _codgoMapeamento;
+            grpAgendamento.Text = "Informações do Agendamento:  " + _codigoMapeamento;
 
             // Modifica Visibilidade de Botões
             rbgProcesso.Visible = false;

@@ -168,7 +168,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             int test;
             if (barBachSizeOra.EditValue != null && int.TryParse(barBachSizeOra.EditValue.ToString(), out test))
             {
-                _oracleBachSize = Convert.ToInt32(barBachSizeOra.EditValue);
+                _oracleBatchSize = Convert.ToInt32(barBachSizeOra.EditValue);
                 btConfigSalvar.Enabled = true;
             }
             else
@@ -176,7 +176,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 pwMessageBox.Show(
                         "Valor informado para 'Tamanho do Batch para Oracle' invalido. Favor preencher utilizando apenas números inteiros.",
                         MessageType.Error);
-                barBachSizeOra.EditValue = _oracleBachSize;
+                barBachSizeOra.EditValue = _oracleBatchSize;
                 btConfigSalvar.Enabled = false;
             }
         }
@@ -303,8 +303,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     sspBottom.Items["tssMessage"].Text = "Aguarde - Excluindo o Sistema Remoto...";
                     sspBottom.Refresh();
 
-                    string erasId = ((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString();
-                    var canDelete = server.ValidaExclusao(erasId);
+                    string ersId = ((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString();
+                    var canDelete = server.ValidaExclusao(ersId);
 
                     if (!string.IsNullOrEmpty(canDelete))
                     {
@@ -335,7 +335,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 try
                 {
-                    LoagSistemasConfig();
+                    LoadSistemasConfig();
                 }
                 catch (Exception exception)
                 {
@@ -363,7 +363,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             }
         }
 
-        private void LoagSistemasConfig()
+        private void LoadSistemasConfig()
         {
             DataTable sistemasConfigs = server.LoadSistemasRemotos();
 
@@ -477,7 +477,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     
                     if (logText.Contains("Tarefa em Execução"))
                     {
-                        using (Bitmap pictureBmp = ImageProgessBar(regEncont, regProcess))
+                        using (Bitmap pictureBmp = ImageProgressBar(regEncont, regProcess))
                         using (Bitmap scratch = new Bitmap(1, 1))
                         using (Graphics gf = Graphics.FromImage(scratch))
                         using (Font font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point))
@@ -511,7 +511,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             }
         }
 
-        private Bitmap ImageProgessBar(string registrosEncontrados, string registrosProcessados)
+        private Bitmap ImageProgressBar(string registrosEncontrados, string registrosProcessados)
         {
             Bitmap image;
             if (string.IsNullOrEmpty(registrosEncontrados))

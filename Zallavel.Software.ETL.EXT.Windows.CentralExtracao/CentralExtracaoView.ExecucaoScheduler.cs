@@ -131,7 +131,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 CreateJobParam(@"LogLevel", params1.LogLevel, @"Nível de log");
                 CreateJobParam(@"Debug SAP", params1.Debug, @"Debug SAP");
                 CreateJobParam(@"InsertNull", params1.InsertNull, @"Inserir Null quando campo vazio");
-                CreateJobParam(@"OracleBatchSize", _oracleBachSize, @"Tamanho do Batch para Oracle");
+                CreateJobParam(@"OracleBatchSize", _oracleBatchSize, @"Tamanho do Batch para Oracle");
                 CreateJobParam(@"ErrorCountLimit", _errorLimit, @"Quantidade limite de erros");
 
                 if (!string.IsNullOrEmpty(params1.RfcParalelAux))
@@ -366,7 +366,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             }
         }
 
-        private FrequenciaAgendamento GetFrequeciaAgendamento()
+        private FrequenciaAgendamento GetFrequenciaAgendamento()
         {
             switch (cbExecutionType.Text)
             {
@@ -447,11 +447,11 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 }
                 else
                 {
-                    while (currHeight < _openHeigth)
+                    while (currHeight < _openHeight)
                     {
                         System.Windows.Forms.Application.DoEvents();
                         currHeight += INCREMENT;
-                        if (currHeight > _openHeigth) currHeight = _openHeigth;
+                        if (currHeight > _openHeight) currHeight = _openHeight;
                         Invoke(del, currHeight);
                         Thread.Sleep(SLEEP);
                     }
@@ -510,7 +510,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         string erro = "Não foi possivel carregar os parametros da última execução. Deseja processar uma Nova Extração?";
                         if (pwMessageBox.Show(erro.ToString(), Framework.Windows.Forms.Components.MessageType.Question) == DialogResult.Yes)
                         {
-                            InicializaCompentesProcessamento();
+                            InicializaComponentesProcessamento();
                             server.ExcluiTarefaLogs(_log.TaskId);
                             ProcessarImediato();
                         }                                
@@ -521,7 +521,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     string erro = "Esta Tarefa não pode ser Reprocessada, pois não foi localizada na lista de Tarefas deste Servidor. Deseja processar uma Nova Extração?";
                     if (pwMessageBox.Show(erro.ToString(), Framework.Windows.Forms.Components.MessageType.Question) == DialogResult.Yes)
                     {
-                        InicializaCompentesProcessamento();
+                        InicializaComponentesProcessamento();
                         ProcessarImediato();
                     }
                 }

@@ -282,7 +282,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         private void PreencheParametrosExtracao()
         {
             _numDias = SLEEP;
-            _oracleBachSize = 50;
+            _oracleBatchSize = 50;
             _errorLimit = 1000;
             _timeOutSap = 3;
 
@@ -297,7 +297,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     if (dr["ESP_PARAMNAME"].ToString() == "ETL_ERROR_LIMIT")
                         _errorLimit = Convert.ToInt32(dr["ESP_VALUE"].ToString());
                     if (dr["ESP_PARAMNAME"].ToString() == "ETL_ORACLE_BATCHSIZE")
-                        _oracleBachSize = Convert.ToInt32(dr["ESP_VALUE"].ToString());
+                        _oracleBatchSize = Convert.ToInt32(dr["ESP_VALUE"].ToString());
                     if (dr["ESP_PARAMNAME"].ToString() == "ETL_SAP_TIMEOUT")
                         _timeOutSap = Convert.ToInt32(dr["ESP_VALUE"].ToString());
                 }

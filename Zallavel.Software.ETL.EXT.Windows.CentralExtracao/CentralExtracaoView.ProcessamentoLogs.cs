@@ -38,7 +38,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 	    #region Declarações
 	    #endregion
 
-        #region Variáaveis
+        #region Variáveis
 
         private void ProcessarImediato()
         {
@@ -150,7 +150,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 DefineParametrosExtracao(taskId);
 
-                SubmeterExecucaoScheduler(taskId, owner, _codgoMapeamento);
+                SubmeterExecucaoScheduler(taskId, owner, _codigoMapeamento);
 
                 if (!DicJobStatus.ContainsKey(taskId))
                     DicJobStatus.Add(taskId, (int)dr["EPP_STATUS"]);
@@ -198,7 +198,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             _dtSisRemParams = crcETLSysParam.Open().Tables["ETL_REM_SYS_PARAM"];
         }
 
-		#endregion Variáaveis
+		#endregion Variáveis
 
         private void btnAtualizar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -251,7 +251,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             {
                 Mapeamentos mp = grid.SourceRow as Mapeamentos;
                 _idMapeamento = mp.Id;
-                _codgoMapeamento = mp.Codigo;
+                _codigoMapeamento = mp.Codigo;
                 _idTipoConexao = mp.Id_Tipo;
                 _conexao = mp.Conexao;
                 _intId = mp.IntId;

@@ -262,7 +262,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         private DataSet dsNumExecParam = new DataSet();
 
         int _refreshInterval;       
-        int _openHeigth;
+        int _openHeight;
 
         private List<GridView> ListGrvLogs = new List<GridView>();
 
@@ -295,11 +295,11 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         private string _taskInterface { get; set; }
         private string _processId { get; set; }
         private string _conexao { get; set; }
-        private string _codgoMapeamento { get; set; }
+        private string _codigoMapeamento { get; set; }
         private int _numDias { get; set; }
         private int _timeOutSap { get; set; }
         private int _errorLimit { get; set; }
-        private int _oracleBachSize { get; set; }
+        private int _oracleBatchSize { get; set; }
         private bool _forceUpdateGrid { get; set; }
         private string _IdMapeamentoCurrentExpand { get; set; }
         private DataSet dsPainelProcesso = new DataSet();
@@ -423,7 +423,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             lbeSistemaRemoto.LabelControl.Font = new Font(lbeSistemaRemoto.LabelControl.Font, FontStyle.Bold);
             lbeSistemaRemoto.LabelControl.ForeColor = Color.Black;
 
-            LoagSistemasConfig();
+            LoadSistemasConfig();
         }
 
         private void CentralExtracaoView_Load(object sender, EventArgs e)
@@ -435,7 +435,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 barNumDias.EditValue        = _numDias;
                 barErrorLimite.EditValue    = _errorLimit;
-                barBachSizeOra.EditValue    = _oracleBachSize;
+                barBachSizeOra.EditValue    = _oracleBatchSize;
                 btnConfigTimeOutSAP.EditValue    = _timeOutSap;
 
                 //Agendamento.
