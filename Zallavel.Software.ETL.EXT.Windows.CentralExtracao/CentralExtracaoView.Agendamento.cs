@@ -32,7 +32,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
     {
         #region Event Click
 
-        private void btnOk_Click(object sender, ItemClickEventArgs e)
+        private void btnProcessoProcessar2_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ucFiltersGrid._possuiFiltros)
             {
@@ -252,17 +252,17 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         #region BackgroundWorker
 
-        private void mBW_DoWork(object sender, DoWorkEventArgs e)
+        private void bgw_DoWork(object sender, DoWorkEventArgs e)
         {
             bgw.ReportProgress(0);
         }
 
-        private void mBW_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void bgw_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             OpenClose(CollapseAction.Open);
         }
 
-        private void mBW_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.sspBottom.Items["tssMessage"].Text = "";
             this.sspBottom.Refresh();
@@ -440,7 +440,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             }
         }
 
-        private void grvMapeamentos_GroupRowExpanded(object sender, DevExpress.XtraGrid.Views.Base.RowEventArgs e)
+        private void grvLogs_GroupRowExpanded(object sender, DevExpress.XtraGrid.Views.Base.RowEventArgs e)
         {
             if (sender == null)
                 return;

@@ -396,7 +396,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             this.btnProcessoProcessar2.Caption = "Confirmar";
             this.btnProcessoProcessar2.LargeGlyph = global::Zallavel.Software.ETL.EXT.Windows.CentralExtracao.Properties.Resources.process_04_32x32;
             this.btnProcessoProcessar2.Name = "btnProcessoProcessar2";
-            this.btnProcessoProcessar2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnOk_Click);
+            this.btnProcessoProcessar2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnProcessoProcessar2_ItemClick);
             // 
             // btnProcessoCancelar2
             // 
@@ -908,7 +908,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             this.grvLogs.OptionsView.ShowGroupPanel = false;
             this.grvLogs.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.grvLogs_CustomDrawCell);
             this.grvLogs.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.grvLogs_FocusedRowChanged);
-            this.grvLogs.GroupRowExpanded += new DevExpress.XtraGrid.Views.Base.RowEventHandler(this.grvMapeamentos_GroupRowExpanded);
+            this.grvLogs.GroupRowExpanded += new DevExpress.XtraGrid.Views.Base.RowEventHandler(this.grvLogs_GroupRowExpanded);
             this.grvLogs.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.grvLogs_RowCellClick);
             // 
             // colLogImage
@@ -1201,7 +1201,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             this.pwCheckProcessaInterface.ValueChecked = null;
             this.pwCheckProcessaInterface.ValueMember = null;
             this.pwCheckProcessaInterface.ValueUnChecked = null;
-            this.pwCheckProcessaInterface.CheckedChanged += new System.EventHandler(this.pwCheckAProcessaInterface_CheckedChanged);
+            this.pwCheckProcessaInterface.CheckedChanged += new System.EventHandler(this.pwCheckProcessaInterface_CheckedChanged);
             // 
             // lbeMensagem
             // 
@@ -1457,9 +1457,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             // bgw
             // 
             this.bgw.WorkerReportsProgress = true;
-            this.bgw.DoWork += new System.ComponentModel.DoWorkEventHandler(this.mBW_DoWork);
-            this.bgw.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.mBW_ProgressChanged);
-            this.bgw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.mBW_RunWorkerCompleted);
+            this.bgw.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgw_DoWork);
+            this.bgw.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgw_ProgressChanged);
+            this.bgw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgw_RunWorkerCompleted);
             // 
             // CentralExtracaoView
             // 

@@ -481,7 +481,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 lbeMensagem.Text = @"Os dados não serão atualizados nas tabelas intermediárias.";
         }
 
-        private void pwCheckAProcessaInterface_CheckedChanged(object sender, EventArgs e)
+        private void pwCheckProcessaInterface_CheckedChanged(object sender, EventArgs e)
         {
         }
 
