@@ -535,9 +535,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                     if (regEncont == 0)
                         image = resizeImage(Properties.Resources._0_Percent, new Size(72, 18));
-                    else if (porcent >= 0 && porcent < SLEEP)
+                    else if (porcent >= 0 && porcent < 10)
                         image = resizeImage(Properties.Resources._5_Percent, new Size(72, 18));
-                    else if (porcent >= SLEEP && porcent < 15)
+                    else if (porcent >= 10 && porcent < 15)
                         image = resizeImage(Properties.Resources._10_Percent, new Size(72, 18));
                     else if (porcent >= 15 && porcent < 20)
                         image = resizeImage(Properties.Resources._15_Percent, new Size(72, 18));
@@ -545,9 +545,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         image = resizeImage(Properties.Resources._20_Percent, new Size(72, 18));
                     else if (porcent >= 25 && porcent < 30)
                         image = resizeImage(Properties.Resources._25_Percent, new Size(72, 18));
-                    else if (porcent >= 30 && porcent < INCREMENT)
+                    else if (porcent >= 30 && porcent < 35)
                         image = resizeImage(Properties.Resources._30_Percent, new Size(72, 18));
-                    else if (porcent >= INCREMENT && porcent < 40)
+                    else if (porcent >= 35 && porcent < 40)
                         image = resizeImage(Properties.Resources._35_Percent, new Size(72, 18));
                     else if (porcent >= 40 && porcent < 45)
                         image = resizeImage(Properties.Resources._40_Percent, new Size(72, 18));

@@ -281,7 +281,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         private void PreencheParametrosExtracao()
         {
-            _numDias = SLEEP;
+            _numDias = 10;
             _oracleBatchSize = 50;
             _errorLimit = 1000;
             _timeOutSap = 3;
