@@ -431,12 +431,12 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         /// </summary>
         private void AtualizaBotoes(bool disableAll = false)
         {
-            ((BarItem)btnProcessoRemover).Enabled = false;
-            ((BarItem)btnProcessoReprocessar).Enabled = false;
-            ((BarItem)btnProcessoProcessar).Enabled = false;
-            ((BarItem)btnUpDown).Enabled = false;
+            btnProcessoRemover.Enabled = false;
+            btnProcessoReprocessar.Enabled = false;
+            btnProcessoProcessar.Enabled = false;
+            btnUpDown.Enabled = false;
             if (disableAll)
-                ((BarItem)btnProcessoSuspender).Enabled = false; 
+                btnProcessoSuspender.Enabled = false; 
         }
 
         
@@ -622,10 +622,10 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     topRowIndex = grvMain.TopRowIndex;
                 }
 
-                ((BarItem)btnProcessoProcessar).Enabled = false;
-                ((BarItem)btnProcessoSuspender).Enabled = false;
-                ((BarItem)btnProcessoReprocessar).Enabled = false;
-                ((BarItem)btnProcessoRemover).Enabled = false;
+                btnProcessoProcessar.Enabled = false;
+                btnProcessoSuspender.Enabled = false;
+                btnProcessoReprocessar.Enabled = false;
+                btnProcessoRemover.Enabled = false;
 
 
 

@@ -266,7 +266,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 else if (e.Button.Caption == "Editar")
                 {
                     if (cbSistemasRemotos.EditValue == null || cbSistemasRemotos.EditValue == DBNull.Value ||
-                        (((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString() == "NULL"))
+                        (((DataRowView)cbSistemasRemotos.EditValue)["ERS_ID"].ToString() == "NULL"))
                     {
                         WindowsProcTools.ShowMessage("Selecione o Sistemas Remotos para editar...",
                             MessageType.Error);
@@ -280,7 +280,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     {
                         FilterKey = "ERS_ID",
                         Value =
-                            (((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString())
+                            (((DataRowView)cbSistemasRemotos.EditValue)["ERS_ID"].ToString())
                     });
                     pnlPanelTransaction.Params.AddParam(new BusinessActionParamsItem
                     {
@@ -293,7 +293,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 else if (e.Button.Caption == "Excluir")
                 {
                     if (cbSistemasRemotos.EditValue == null || cbSistemasRemotos.EditValue == DBNull.Value ||
-                        (((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString() == "NULL"))
+                        (((DataRowView)cbSistemasRemotos.EditValue)["ERS_ID"].ToString() == "NULL"))
                     {
                         WindowsProcTools.ShowMessage("Selecione o Sistema Remoto para Excluir...",
                             MessageType.Error);
@@ -303,7 +303,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     sspBottom.Items["tssMessage"].Text = "Aguarde - Excluindo o Sistema Remoto...";
                     sspBottom.Refresh();
 
-                    string ersId = ((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString();
+                    string ersId = ((DataRowView)cbSistemasRemotos.EditValue)["ERS_ID"].ToString();
                     var canDelete = server.ValidaExclusao(ersId);
 
                     if (!string.IsNullOrEmpty(canDelete))
@@ -322,7 +322,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     {
                         FilterKey = "ERS_ID",
                         Value =
-                            (((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString())
+                            (((DataRowView)cbSistemasRemotos.EditValue)["ERS_ID"].ToString())
                     });
                     pnlPanelTransaction.Params.AddParam(new BusinessActionParamsItem
                     {

@@ -322,7 +322,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     {
                         MemoryStream ms = new MemoryStream();
                         byte[] b = (byte[])dr["ETM_IMAGE"];
-                        ms.Write(b, 0, Convert.ToInt32(b.Length));
+                        ms.Write(b, 0, b.Length);
                         ms.Position = 0;
                         Bitmap bret = new Bitmap(ms, false);
                         using (Bitmap original = bret)
@@ -341,11 +341,11 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         private void MontaGrid(DataTable dtData)
         {
-            ((ToolStrip)sspBottom).Items["tssMessage"].Text = "Aguarde - Montando registros no Grid...";
+            sspBottom.Items["tssMessage"].Text = "Aguarde - Montando registros no Grid...";
             sspBottom.Refresh();
             try
             {
-                _dtTableRegProcess = server.RecuperaRegProcess(((ICustomProcTools)WindowsProcTools).SessionID);
+                _dtTableRegProcess = server.RecuperaRegProcess(WindowsProcTools.SessionID);
             }
             catch (Exception)
             {

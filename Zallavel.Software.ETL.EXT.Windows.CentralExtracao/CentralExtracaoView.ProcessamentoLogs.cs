@@ -408,9 +408,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                             Mapeamentos gridValue = (Mapeamentos)grid.ParentView.GetRow(idMap);
 
-                            GridView pai = (grid as GridView).ParentView as GridView;
+                            GridView pai = grid.ParentView as GridView;
 
-                            grvMapeamentos_RowCellClick(gridValue, pai, idMap, new RowCellClickEventArgs(new DevExpress.Utils.DXMouseEventArgs(MouseButtons.Left, 1, 1, 1, 1), (grid as GridView).SourceRowHandle, colIdMapeamento));
+                            grvMapeamentos_RowCellClick(gridValue, pai, idMap, new RowCellClickEventArgs(new DevExpress.Utils.DXMouseEventArgs(MouseButtons.Left, 1, 1, 1, 1), grid.SourceRowHandle, colIdMapeamento));
                         }
                     }
                     catch (Exception)

@@ -441,7 +441,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 //Agendamento.
                 cbExecutionType.SelectedIndex = 0;
 
-                crcParametro.ParentObject = ((Zallavel.Software.Framework.BaseInterfaces.IClassInfo)(this));
+                crcParametro.ParentObject = this;
                 crcParametro.BusinessObjectClientInfo.MetadataOnly = false;
 
                 _loadTela = true;

@@ -40,7 +40,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao.UserControl
         #region Procedures Públicas
         public void InitParams(ExtracaoDataSet dsExtraction, ETLParams paramsExt)
         {
-            _dsExtraction = (ExtracaoDataSet)dsExtraction;
+            _dsExtraction = dsExtraction;
             _paramsExt = paramsExt;
             _possuiFiltros = false;
         }
