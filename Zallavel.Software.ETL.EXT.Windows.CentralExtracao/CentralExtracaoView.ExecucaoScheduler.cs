@@ -94,9 +94,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             _forceUpdateGrid = true;
         }
 
-        private SchedulerJob.Schedule GetTypeSchedule(int p, DateTime scheduleDateTime)
+        private SchedulerJob.Schedule GetTypeSchedule(int executionType, DateTime scheduleDateTime)
         {
-            return p == 0 && scheduleDateTime <= DateTime.Now
+            return executionType == 0 && scheduleDateTime <= DateTime.Now
                 ? SchedulerJob.Schedule.RunImmediatelly
                 : SchedulerJob.Schedule.Schedulled;
         }
@@ -109,7 +109,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             if (dt.Rows.Count > 0)
             {
                 var espParams = (byte[])dt.Rows[0]["ESP_PARAMS"];
-                var params1 = (ETLParams)Framework.BaseClasses.Utils.DeSerializeObject(espParams);
+                var etlParams = (ETLParams)Framework.BaseClasses.Utils.DeSerializeObject(espParams);
 
                 // Carrega arquivo XML contendo a extração
                 XmlDocument dom = new XmlDocument();
@@ -128,16 +128,16 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     CreateJobParam(@"IntId", (string)dt.Rows[0]["INT_ID"], @"Id da Interface");
                 CreateJobParam(@"XMLFileName", fileName, @"Nome do arquivo com a estrutura da extração");
                 CreateJobParam(@"XMLFile", sBytes, @"Arquivo com a estrutura da extração");
-                CreateJobParam(@"LogLevel", params1.LogLevel, @"Nível de log");
-                CreateJobParam(@"Debug SAP", params1.Debug, @"Debug SAP");
-                CreateJobParam(@"InsertNull", params1.InsertNull, @"Inserir Null quando campo vazio");
+                CreateJobParam(@"LogLevel", etlParams.LogLevel, @"Nível de log");
+                CreateJobParam(@"Debug SAP", etlParams.Debug, @"Debug SAP");
+                CreateJobParam(@"InsertNull", etlParams.InsertNull, @"Inserir Null quando campo vazio");
                 CreateJobParam(@"OracleBatchSize", _oracleBatchSize, @"Tamanho do Batch para Oracle");
                 CreateJobParam(@"ErrorCountLimit", _errorLimit, @"Quantidade limite de erros");
 
-                if (!string.IsNullOrEmpty(params1.RfcParalelAux))
-                    CreateJobParam(@"RfcParalelAux", params1.RfcParalelAux, @"RFC/SAP Paralel");
-                if (params1.RfcParalelNumThreads.HasValue)
-                    CreateJobParam(@"RfcParalelNumThreads", params1.RfcParalelNumThreads, @"Número máximo de threads para chamadas RFC/SAP Paralel");
+                if (!string.IsNullOrEmpty(etlParams.RfcParalelAux))
+                    CreateJobParam(@"RfcParalelAux", etlParams.RfcParalelAux, @"RFC/SAP Paralel");
+                if (etlParams.RfcParalelNumThreads.HasValue)
+                    CreateJobParam(@"RfcParalelNumThreads", etlParams.RfcParalelNumThreads, @"Número máximo de threads para chamadas RFC/SAP Paralel");
 
                 if (dt.Rows[0]["ETC_ID"].ToString().Equals("731B9B2A87584BB7B2670D4D98E41784"))
                 {
@@ -146,24 +146,24 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 }
                 else
                 {
-                    CreateJobParam(@"MultipleThreads", params1.MultipleThreads, @"Utilizar múltiplas threads");
-                    CreateJobParam(@"MaxSimultaneousThreads", params1.NumThreads, @"Número máximo de threads simultâneas");
+                    CreateJobParam(@"MultipleThreads", etlParams.MultipleThreads, @"Utilizar múltiplas threads");
+                    CreateJobParam(@"MaxSimultaneousThreads", etlParams.NumThreads, @"Número máximo de threads simultâneas");
                 }
 
                 if (_idMapeamento == "{3cd76644-bf09-4cc0-a2cc-d25a7fc0917f}")
                 {
                     //Se os filtros de origem tiver algum valor adiciona no Job
-                    if (params1.DatabaseFiltersSource != null && params1.DatabaseFiltersSource.Count > 0 && _conexao.Equals(@"DataBase"))
+                    if (etlParams.DatabaseFiltersSource != null && etlParams.DatabaseFiltersSource.Count > 0 && _conexao.Equals(@"DataBase"))
                     {
-                        ETLFilters etl = UpdateFilters(params1.DatabaseFiltersSource);
+                        ETLFilters etl = UpdateFilters(etlParams.DatabaseFiltersSource);
                         CreateJobParam(@"DatabaseFiltersSource", etl, @"Filtros Origem para banco de dados");
                     }
 
 
                     //Se os filtros de destino tiver algum valor adiciona no Job
-                    if (params1.DatabaseFiltersTarget != null && params1.DatabaseFiltersTarget.Count > 0 && _conexao.Equals(@"DataBase"))
+                    if (etlParams.DatabaseFiltersTarget != null && etlParams.DatabaseFiltersTarget.Count > 0 && _conexao.Equals(@"DataBase"))
                     {
-                        ETLFilters etl = UpdateFilters(params1.DatabaseFiltersTarget);
+                        ETLFilters etl = UpdateFilters(etlParams.DatabaseFiltersTarget);
                         CreateJobParam(@"DatabaseFiltersTarget", etl, @"Filtros Destino para banco de dados");
                     }
                 }
@@ -189,14 +189,14 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 //Se os parâmetros adicionais existir algum valor adiciona no Job
 
-                if (params1.TableParameters != null && params1.TableParameters.Count > 0)
-                    CreateJobParam(@"TableParameters", params1.TableParameters, @"Parâmetros adicionais");
+                if (etlParams.TableParameters != null && etlParams.TableParameters.Count > 0)
+                    CreateJobParam(@"TableParameters", etlParams.TableParameters, @"Parâmetros adicionais");
 
-                CreateJobParam(@"PridenorConnector", params1.PridenorConnector, @"Pridenor Connector");
+                CreateJobParam(@"PridenorConnector", etlParams.PridenorConnector, @"Pridenor Connector");
 
-                CreateJobParam(@"EncodingFile", params1.EncodingFile, @"Verificar codificação dos arquivos");
+                CreateJobParam(@"EncodingFile", etlParams.EncodingFile, @"Verificar codificação dos arquivos");
 
-                foreach (var conexoes in params1.JobParameters)
+                foreach (var conexoes in etlParams.JobParameters)
                 {
                     foreach (var conexao in conexoes)
                     {
@@ -390,13 +390,13 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
             if (!string.IsNullOrEmpty(_log.TaskId))
             {
-                var iptask = WindowsProcTools.Scheduler.GetTaskStatus(_log.TaskId);
-                if (iptask != null && iptask.Count > 0 && iptask["SCD_TASKSTATUS"].ToString() != "2")
+                var taskStatus = WindowsProcTools.Scheduler.GetTaskStatus(_log.TaskId);
+                if (taskStatus != null && taskStatus.Count > 0 && taskStatus["SCD_TASKSTATUS"].ToString() != "2")
                 {
-                    var status = GetMessageResult(_log.TaskId, iptask["SCD_TASKSTATUS"].ToString());
+                    var status = GetMessageResult(_log.TaskId, taskStatus["SCD_TASKSTATUS"].ToString());
                     pwMessageBox.Show(@"Esta Tarefa não pode ser Suspensa - Status Corrente:" + status, MessageType.Information);
                 }
-                else if (iptask == null || iptask.Count == 0)
+                else if (taskStatus == null || taskStatus.Count == 0)
                 {
                     pwMessageBox.Show(
                         @"Esta Tarefa não pode ser Suspensa, pois não foi localizada na lista de Tarefas deste Servidor.",

@@ -447,9 +447,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                     Bitmap imgTipo = GetImageTipo(dr);
 
-                    string _intId = string.Empty;
+                    string intId = string.Empty;
                     if (!dr.IsNull("INT_ID"))
-                        _intId = dr["INT_ID"].ToString();
+                        intId = dr["INT_ID"].ToString();
 
                     Mapeamentos map = new Mapeamentos
                     {
@@ -461,7 +461,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         Logs = logs,
                         Conexao = dr["ETC_CODIGO"].ToString(),
                         Image = img,
-                        IntId = _intId
+                        IntId = intId
                     };
                     sis.Mapeamentos.Add(map);
                 }
@@ -527,9 +527,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                     Bitmap imgTipo = GetImageTipo(dr);
 
-                    string _intId = string.Empty;
+                    string intId = string.Empty;
                     if (!dr.IsNull("INT_ID"))
-                        _intId = dr["INT_ID"].ToString();
+                        intId = dr["INT_ID"].ToString();
 
                     Mapeamentos map = new Mapeamentos
                     {
@@ -541,7 +541,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         Logs = logs,
                         Conexao = dr["ETC_CODIGO"].ToString(),
                         Image = img,
-                        IntId = _intId
+                        IntId = intId
                     };
                     sis.Mapeamentos.Add(map);
                 }

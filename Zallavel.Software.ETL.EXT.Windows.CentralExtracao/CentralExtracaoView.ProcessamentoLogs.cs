@@ -87,7 +87,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             if (!DicRowExpanded.Contains(_idMapeamento))
                 DicRowExpanded.Add(_idMapeamento);
 
-            string stateIndex2 = string.Empty;
+            string idReg = string.Empty;
 
             try
             {
@@ -104,9 +104,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 taskId = Utils.NewGuid();
 
-                stateIndex2 = Utils.NewGuid();
+                idReg = Utils.NewGuid();
 
-                dr["EPP_ID"] = stateIndex2;
+                dr["EPP_ID"] = idReg;
                 dr["ESP_ID"] = _idSisRemParam;
                 dr["USR_ID"] = WindowsProcTools.UserId;
                 dr["EPP_DATA_PROCESSAMENTO"] = ScheduleTime;
@@ -120,8 +120,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 dr["PWFCCID"] = Guid.NewGuid();
                 dr["EPP_PARAMS_ADICIONAIS"] = pwCheckAtualizaRegistro.Checked;
 
-                byte[] aux2 = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
-                ETLParams pParams = (ETLParams)Utils.DeSerializeObject(aux2);
+                byte[] espParams = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
+                ETLParams pParams = (ETLParams)Utils.DeSerializeObject(espParams);
 
                 dsCentralExtracao.ETL_PAINEL_PROCESSO.Rows.Add(dr);
 
@@ -176,8 +176,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 ETLUtils.ETLWriteEventLog("PW.ETL", msg, EventLogEntryType.Error);
 
                 dsCentralExtracao.ETL_PAINEL_PROCESSO.RejectChanges();
-                if (!string.IsNullOrEmpty(stateIndex2))
-                    server.RemoveRegPainel(stateIndex2);
+                if (!string.IsNullOrEmpty(idReg))
+                    server.RemoveRegPainel(idReg);
 
                 sspBottom.Items["tssMessage"].Text = "";
                 sspBottom.Refresh();
@@ -297,8 +297,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         private bool GetEncodingFiles()
         {
-            byte[] aux2 = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
-            ETLParams pParams = (ETLParams)Utils.DeSerializeObject(aux2);
+            byte[] espParams = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
+            ETLParams pParams = (ETLParams)Utils.DeSerializeObject(espParams);
 
             return pParams.EncodingFile;
         }
@@ -308,8 +308,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             FillDtSisRemParams();
             if (_dtSisRemParams.Rows.Count <= 0 || _dtSisRemParams.Rows[0].IsNull("ESP_PARAMS"))
                 return null;
-            byte[] aux2 = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
-            ETLParams pParams = (ETLParams)Utils.DeSerializeObject(aux2);
+            byte[] espParams = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
+            ETLParams pParams = (ETLParams)Utils.DeSerializeObject(espParams);
 
             return pParams.DirectorySource;
         }

@@ -60,21 +60,21 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao.UserControl
                 if (this.grdFiltros.Rows.Count > 0)
                     this.grdFiltros.Rows.Clear();
 
-                string Filtergrup = "";
-                string Filtergrup1 = "";
+                string firstGroup = "";
+                string currentGroup = "";
                 int j = 0;
 
                 foreach (DataRowView drv in drSQL)
                 {
-                    if (Filtergrup == "")
+                    if (firstGroup == "")
                     {
-                        Filtergrup = drv["tabelaFiltragemIdFK"].ToString();
-                        Filtergrup1 = drv["tabelaFiltragemIdFK"].ToString();
+                        firstGroup = drv["tabelaFiltragemIdFK"].ToString();
+                        currentGroup = drv["tabelaFiltragemIdFK"].ToString();
                     }
-                    if (Filtergrup1 != drv["tabelaFiltragemIdFK"].ToString())
+                    if (currentGroup != drv["tabelaFiltragemIdFK"].ToString())
                     {
                         j = 0;
-                        Filtergrup1 = drv["tabelaFiltragemIdFK"].ToString();
+                        currentGroup = drv["tabelaFiltragemIdFK"].ToString();
                     }
 
                     DataView dvFonteDeDados = new DataView(_dsExtraction.Tables["FonteDeDados"]);
@@ -149,7 +149,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao.UserControl
 
                         }
 
-                        if (Filtergrup != drv["tabelaFiltragemIdFK"].ToString())
+                        if (firstGroup != drv["tabelaFiltragemIdFK"].ToString())
                         {
                             if (IndexControl == 0)
                                 IndexControl = index;
@@ -158,7 +158,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao.UserControl
                             string oldrow = string.Concat(row.Cells[1].Value, row.Cells[2].Value, row.Cells[3].Value, row.Cells[4].Value, row.Cells[5].Value);
                             string newrow = string.Concat(new object[] { drv["TabelaEntrada"], drv["CampoEntrada"], operador, mappedValue, condition });
 
-                            if (oldrow.Equals(newrow) && !drv["tabelaFiltragemIdFK"].ToString().Equals(Filtergrup))
+                            if (oldrow.Equals(newrow) && !drv["tabelaFiltragemIdFK"].ToString().Equals(firstGroup))
                             {
                                 this.grdFiltros.Rows.Add(new object[] { drv["tabelaFiltragemIdFK"], drv["TabelaEntrada"], drv["CampoEntrada"], operador, mappedValue, condition, sourceFilter ? "Origem" : "Destino" });
                                 this.grdFiltros.Rows[index].Visible = false;
