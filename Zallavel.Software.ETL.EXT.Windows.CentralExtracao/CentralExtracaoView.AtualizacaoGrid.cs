@@ -217,7 +217,6 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 btnUpDown.Enabled = false;
 
             //Montar a Grid de logs para tirar o Scroll da Master
-            var detailCountOfMaster = view.GetRelationCount(view.FocusedRowHandle);
             var detailViewOfMaster =
                 view.GetDetailView(view.FocusedRowHandle, 0)
                     as
@@ -565,7 +564,6 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 if (gridView != null && masterView.Name.Equals("grvMapeamentos"))
                 {
-                    var map = masterView.SourceRow as Mapeamentos;
                     var id = masterView.GetRowCellValue(masterRowHandle, masterView.Columns["Id"]);
 
                     var sr = masterView.SourceRow as SistemaRemoto;

@@ -171,14 +171,12 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             try
             {
                 int relCount = masterView.GetRelationCount(masterRowHandle);
-                Mapeamentos linhaMapeamentos = new Mapeamentos();
                 object rowInfo = new object();
 
                 for (int i = relCount - 1; i >= 0; i--)
                 {
                     if (masterView.Name.Equals("grvMapeamentos"))
                     {
-                        linhaMapeamentos = masterView.SourceRow as Mapeamentos;
                         rowInfo = masterView.GetRowCellValue(masterRowHandle, masterView.Columns["Id"]);
                         if (!DicRowExpanded.Contains(rowInfo.ToString()))
                             masterView.CollapseMasterRow(masterRowHandle);

@@ -352,8 +352,6 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 ;
             }
 
-            DataTable dtR;
-            dtR = new DataTable("SISTEMAS");
             String hostFramework;
             if (WindowsProcTools.ZallavelDesktop.DesktopType != DesktopType.HTML5)
                 hostFramework = WindowsProcTools.AuthenticationInfo.FrameworkHost.ToUpper();

@@ -243,10 +243,6 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 _idSistemaRemoto = pai.Id;
             }
 
-            Mapeamentos gridValue = new Mapeamentos();
-            if (grid.ParentView != null)
-                gridValue = grid.SourceRow as Mapeamentos;
-
             if (grid.ParentView != null)
             {
                 Mapeamentos mp = grid.SourceRow as Mapeamentos;
@@ -384,8 +380,6 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 {
                     log.ViewDetail = 1;
 
-                    string color = GetColorByStatus(log.Status, log.Log);
-                    
                     _CellColorHelper = new CellColorHelper(grid);
 
                     if (grid.Columns.Count > 0)

@@ -498,7 +498,6 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     _bgThreadRegProcess.RunWorkerAsync();
                     if (base.IsActivated)
                     {
-                        int ifocused = grvMain.FocusedRowHandle;
                         grvMain.LayoutChanged();
                     }
                 }
