@@ -160,7 +160,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         }
         #endregion
 
-        #region motoraria.cs
+        #region Seleção de linhas e estado dos botões
         private void grvMain_Click(object sender, EventArgs e)
         {
             AtualizaBotoes();
