@@ -28,7 +28,6 @@ using Zallavel.Software.Framework.Windows.Forms.BaseForms;
 using Zallavel.Software.Framework.Windows.Forms.BaseInterfaces;
 using Zallavel.Software.Framework.Windows.Forms.Components;
 using Zallavel.Software.Framework.Windows.Forms.WinTools;
-using DataColumn = DevExpress.XtraGrid.Columns.GridColumn;
 
 namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 {
