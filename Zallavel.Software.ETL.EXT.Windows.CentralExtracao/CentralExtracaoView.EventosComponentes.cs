@@ -168,7 +168,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             int test;
             if (barBachSizeOra.EditValue != null && int.TryParse(barBachSizeOra.EditValue.ToString(), out test))
             {
-                _oracleBachSize = Convert.ToInt32(barBachSizeOra.EditValue);
+                _oracleBatchSize = Convert.ToInt32(barBachSizeOra.EditValue);
                 btConfigSalvar.Enabled = true;
             }
             else
@@ -176,7 +176,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 pwMessageBox.Show(
                         "Valor informado para 'Tamanho do Batch para Oracle' invalido. Favor preencher utilizando apenas números inteiros.",
                         MessageType.Error);
-                barBachSizeOra.EditValue = _oracleBachSize;
+                barBachSizeOra.EditValue = _oracleBatchSize;
                 btConfigSalvar.Enabled = false;
             }
         }
@@ -266,7 +266,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 else if (e.Button.Caption == "Editar")
                 {
                     if (cbSistemasRemotos.EditValue == null || cbSistemasRemotos.EditValue == DBNull.Value ||
-                        (((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString() == "NULL"))
+                        (((DataRowView)cbSistemasRemotos.EditValue)["ERS_ID"].ToString() == "NULL"))
                     {
                         WindowsProcTools.ShowMessage("Selecione o Sistemas Remotos para editar...",
                             MessageType.Error);
@@ -280,7 +280,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     {
                         FilterKey = "ERS_ID",
                         Value =
-                            (((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString())
+                            (((DataRowView)cbSistemasRemotos.EditValue)["ERS_ID"].ToString())
                     });
                     pnlPanelTransaction.Params.AddParam(new BusinessActionParamsItem
                     {
@@ -293,7 +293,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 else if (e.Button.Caption == "Excluir")
                 {
                     if (cbSistemasRemotos.EditValue == null || cbSistemasRemotos.EditValue == DBNull.Value ||
-                        (((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString() == "NULL"))
+                        (((DataRowView)cbSistemasRemotos.EditValue)["ERS_ID"].ToString() == "NULL"))
                     {
                         WindowsProcTools.ShowMessage("Selecione o Sistema Remoto para Excluir...",
                             MessageType.Error);
@@ -303,8 +303,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     sspBottom.Items["tssMessage"].Text = "Aguarde - Excluindo o Sistema Remoto...";
                     sspBottom.Refresh();
 
-                    string erasId = ((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString();
-                    var canDelete = server.ValidaExclusao(erasId);
+                    string ersId = ((DataRowView)cbSistemasRemotos.EditValue)["ERS_ID"].ToString();
+                    var canDelete = server.ValidaExclusao(ersId);
 
                     if (!string.IsNullOrEmpty(canDelete))
                     {
@@ -322,7 +322,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     {
                         FilterKey = "ERS_ID",
                         Value =
-                            (((DataRowView)(object)cbSistemasRemotos.EditValue)["ERS_ID"].ToString())
+                            (((DataRowView)cbSistemasRemotos.EditValue)["ERS_ID"].ToString())
                     });
                     pnlPanelTransaction.Params.AddParam(new BusinessActionParamsItem
                     {
@@ -335,7 +335,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 try
                 {
-                    LoagSistemasConfig();
+                    LoadSistemasConfig();
                 }
                 catch (Exception exception)
                 {
@@ -363,7 +363,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             }
         }
 
-        private void LoagSistemasConfig()
+        private void LoadSistemasConfig()
         {
             DataTable sistemasConfigs = server.LoadSistemasRemotos();
 
@@ -477,7 +477,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     
                     if (logText.Contains("Tarefa em Execução"))
                     {
-                        using (Bitmap pictureBmp = ImageProgessBar(regEncont, regProcess))
+                        using (Bitmap pictureBmp = ImageProgressBar(regEncont, regProcess))
                         using (Bitmap scratch = new Bitmap(1, 1))
                         using (Graphics gf = Graphics.FromImage(scratch))
                         using (Font font = new Font("Tahoma", 8f, FontStyle.Bold, GraphicsUnit.Point))
@@ -511,7 +511,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             }
         }
 
-        private Bitmap ImageProgessBar(string registrosEncontrados, string registrosProcessados)
+        private Bitmap ImageProgressBar(string registrosEncontrados, string registrosProcessados)
         {
             Bitmap image;
             if (string.IsNullOrEmpty(registrosEncontrados))
@@ -535,9 +535,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                     if (regEncont == 0)
                         image = resizeImage(Properties.Resources._0_Percent, new Size(72, 18));
-                    else if (porcent >= 0 && porcent < SLEEP)
+                    else if (porcent >= 0 && porcent < 10)
                         image = resizeImage(Properties.Resources._5_Percent, new Size(72, 18));
-                    else if (porcent >= SLEEP && porcent < 15)
+                    else if (porcent >= 10 && porcent < 15)
                         image = resizeImage(Properties.Resources._10_Percent, new Size(72, 18));
                     else if (porcent >= 15 && porcent < 20)
                         image = resizeImage(Properties.Resources._15_Percent, new Size(72, 18));
@@ -545,9 +545,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         image = resizeImage(Properties.Resources._20_Percent, new Size(72, 18));
                     else if (porcent >= 25 && porcent < 30)
                         image = resizeImage(Properties.Resources._25_Percent, new Size(72, 18));
-                    else if (porcent >= 30 && porcent < INCREMENT)
+                    else if (porcent >= 30 && porcent < 35)
                         image = resizeImage(Properties.Resources._30_Percent, new Size(72, 18));
-                    else if (porcent >= INCREMENT && porcent < 40)
+                    else if (porcent >= 35 && porcent < 40)
                         image = resizeImage(Properties.Resources._35_Percent, new Size(72, 18));
                     else if (porcent >= 40 && porcent < 45)
                         image = resizeImage(Properties.Resources._40_Percent, new Size(72, 18));

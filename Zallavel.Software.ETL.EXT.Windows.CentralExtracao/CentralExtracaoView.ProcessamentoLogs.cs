@@ -38,7 +38,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 	    #region Declarações
 	    #endregion
 
-        #region Variáaveis
+        #region Variáveis
 
         private void ProcessarImediato()
         {
@@ -87,7 +87,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             if (!DicRowExpanded.Contains(_idMapeamento))
                 DicRowExpanded.Add(_idMapeamento);
 
-            string stateIndex2 = string.Empty;
+            string idReg = string.Empty;
 
             try
             {
@@ -104,9 +104,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 taskId = Utils.NewGuid();
 
-                stateIndex2 = Utils.NewGuid();
+                idReg = Utils.NewGuid();
 
-                dr["EPP_ID"] = stateIndex2;
+                dr["EPP_ID"] = idReg;
                 dr["ESP_ID"] = _idSisRemParam;
                 dr["USR_ID"] = WindowsProcTools.UserId;
                 dr["EPP_DATA_PROCESSAMENTO"] = ScheduleTime;
@@ -120,8 +120,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 dr["PWFCCID"] = Guid.NewGuid();
                 dr["EPP_PARAMS_ADICIONAIS"] = pwCheckAtualizaRegistro.Checked;
 
-                byte[] aux2 = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
-                ETLParams pParams = (ETLParams)Utils.DeSerializeObject(aux2);
+                byte[] espParams = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
+                ETLParams pParams = (ETLParams)Utils.DeSerializeObject(espParams);
 
                 dsCentralExtracao.ETL_PAINEL_PROCESSO.Rows.Add(dr);
 
@@ -150,7 +150,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 DefineParametrosExtracao(taskId);
 
-                SubmeterExecucaoScheduler(taskId, owner, _codgoMapeamento);
+                SubmeterExecucaoScheduler(taskId, owner, _codigoMapeamento);
 
                 if (!DicJobStatus.ContainsKey(taskId))
                     DicJobStatus.Add(taskId, (int)dr["EPP_STATUS"]);
@@ -176,8 +176,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 ETLUtils.ETLWriteEventLog("PW.ETL", msg, EventLogEntryType.Error);
 
                 dsCentralExtracao.ETL_PAINEL_PROCESSO.RejectChanges();
-                if (!string.IsNullOrEmpty(stateIndex2))
-                    server.RemoveRegPainel(stateIndex2);
+                if (!string.IsNullOrEmpty(idReg))
+                    server.RemoveRegPainel(idReg);
 
                 sspBottom.Items["tssMessage"].Text = "";
                 sspBottom.Refresh();
@@ -198,7 +198,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             _dtSisRemParams = crcETLSysParam.Open().Tables["ETL_REM_SYS_PARAM"];
         }
 
-		#endregion Variáaveis
+		#endregion Variáveis
 
         private void btnAtualizar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -243,15 +243,11 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 _idSistemaRemoto = pai.Id;
             }
 
-            Mapeamentos gridValue = new Mapeamentos();
-            if (grid.ParentView != null)
-                gridValue = grid.SourceRow as Mapeamentos;
-
             if (grid.ParentView != null)
             {
                 Mapeamentos mp = grid.SourceRow as Mapeamentos;
                 _idMapeamento = mp.Id;
-                _codgoMapeamento = mp.Codigo;
+                _codigoMapeamento = mp.Codigo;
                 _idTipoConexao = mp.Id_Tipo;
                 _conexao = mp.Conexao;
                 _intId = mp.IntId;
@@ -297,8 +293,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         private bool GetEncodingFiles()
         {
-            byte[] aux2 = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
-            ETLParams pParams = (ETLParams)Utils.DeSerializeObject(aux2);
+            byte[] espParams = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
+            ETLParams pParams = (ETLParams)Utils.DeSerializeObject(espParams);
 
             return pParams.EncodingFile;
         }
@@ -308,8 +304,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             FillDtSisRemParams();
             if (_dtSisRemParams.Rows.Count <= 0 || _dtSisRemParams.Rows[0].IsNull("ESP_PARAMS"))
                 return null;
-            byte[] aux2 = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
-            ETLParams pParams = (ETLParams)Utils.DeSerializeObject(aux2);
+            byte[] espParams = (byte[])_dtSisRemParams.Rows[0]["ESP_PARAMS"];
+            ETLParams pParams = (ETLParams)Utils.DeSerializeObject(espParams);
 
             return pParams.DirectorySource;
         }
@@ -384,8 +380,6 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 {
                     log.ViewDetail = 1;
 
-                    string color = GetColorByStatus(log.Status, log.Log);
-                    
                     _CellColorHelper = new CellColorHelper(grid);
 
                     if (grid.Columns.Count > 0)
@@ -408,9 +402,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                             Mapeamentos gridValue = (Mapeamentos)grid.ParentView.GetRow(idMap);
 
-                            GridView pai = (grid as GridView).ParentView as GridView;
+                            GridView pai = grid.ParentView as GridView;
 
-                            grvMapeamentos_RowCellClick(gridValue, pai, idMap, new RowCellClickEventArgs(new DevExpress.Utils.DXMouseEventArgs(MouseButtons.Left, 1, 1, 1, 1), (grid as GridView).SourceRowHandle, colIdMapeamento));
+                            grvMapeamentos_RowCellClick(gridValue, pai, idMap, new RowCellClickEventArgs(new DevExpress.Utils.DXMouseEventArgs(MouseButtons.Left, 1, 1, 1, 1), grid.SourceRowHandle, colIdMapeamento));
                         }
                     }
                     catch (Exception)

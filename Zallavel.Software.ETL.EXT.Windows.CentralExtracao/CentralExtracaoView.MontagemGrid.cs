@@ -281,8 +281,8 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         private void PreencheParametrosExtracao()
         {
-            _numDias = SLEEP;
-            _oracleBachSize = 50;
+            _numDias = 10;
+            _oracleBatchSize = 50;
             _errorLimit = 1000;
             _timeOutSap = 3;
 
@@ -297,7 +297,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     if (dr["ESP_PARAMNAME"].ToString() == "ETL_ERROR_LIMIT")
                         _errorLimit = Convert.ToInt32(dr["ESP_VALUE"].ToString());
                     if (dr["ESP_PARAMNAME"].ToString() == "ETL_ORACLE_BATCHSIZE")
-                        _oracleBachSize = Convert.ToInt32(dr["ESP_VALUE"].ToString());
+                        _oracleBatchSize = Convert.ToInt32(dr["ESP_VALUE"].ToString());
                     if (dr["ESP_PARAMNAME"].ToString() == "ETL_SAP_TIMEOUT")
                         _timeOutSap = Convert.ToInt32(dr["ESP_VALUE"].ToString());
                 }
@@ -322,7 +322,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     {
                         MemoryStream ms = new MemoryStream();
                         byte[] b = (byte[])dr["ETM_IMAGE"];
-                        ms.Write(b, 0, Convert.ToInt32(b.Length));
+                        ms.Write(b, 0, b.Length);
                         ms.Position = 0;
                         Bitmap bret = new Bitmap(ms, false);
                         using (Bitmap original = bret)
@@ -341,19 +341,17 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
         private void MontaGrid(DataTable dtData)
         {
-            ((ToolStrip)sspBottom).Items["tssMessage"].Text = "Aguarde - Montando registros no Grid...";
+            sspBottom.Items["tssMessage"].Text = "Aguarde - Montando registros no Grid...";
             sspBottom.Refresh();
             try
             {
-                _dtTableRegProcess = server.RecuperaRegProcess(((ICustomProcTools)WindowsProcTools).SessionID);
+                _dtTableRegProcess = server.RecuperaRegProcess(WindowsProcTools.SessionID);
             }
             catch (Exception)
             {
                 ;
             }
 
-            DataTable dtR;
-            dtR = new DataTable("SISTEMAS");
             String hostFramework;
             if (WindowsProcTools.ZallavelDesktop.DesktopType != DesktopType.HTML5)
                 hostFramework = WindowsProcTools.AuthenticationInfo.FrameworkHost.ToUpper();
@@ -447,9 +445,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                     Bitmap imgTipo = GetImageTipo(dr);
 
-                    string _intId = string.Empty;
+                    string intId = string.Empty;
                     if (!dr.IsNull("INT_ID"))
-                        _intId = dr["INT_ID"].ToString();
+                        intId = dr["INT_ID"].ToString();
 
                     Mapeamentos map = new Mapeamentos
                     {
@@ -461,7 +459,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         Logs = logs,
                         Conexao = dr["ETC_CODIGO"].ToString(),
                         Image = img,
-                        IntId = _intId
+                        IntId = intId
                     };
                     sis.Mapeamentos.Add(map);
                 }
@@ -527,9 +525,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                     Bitmap imgTipo = GetImageTipo(dr);
 
-                    string _intId = string.Empty;
+                    string intId = string.Empty;
                     if (!dr.IsNull("INT_ID"))
-                        _intId = dr["INT_ID"].ToString();
+                        intId = dr["INT_ID"].ToString();
 
                     Mapeamentos map = new Mapeamentos
                     {
@@ -541,7 +539,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         Logs = logs,
                         Conexao = dr["ETC_CODIGO"].ToString(),
                         Image = img,
-                        IntId = _intId
+                        IntId = intId
                     };
                     sis.Mapeamentos.Add(map);
                 }

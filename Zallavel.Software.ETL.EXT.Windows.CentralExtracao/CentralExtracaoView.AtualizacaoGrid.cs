@@ -28,7 +28,6 @@ using Zallavel.Software.Framework.Windows.Forms.BaseForms;
 using Zallavel.Software.Framework.Windows.Forms.BaseInterfaces;
 using Zallavel.Software.Framework.Windows.Forms.Components;
 using Zallavel.Software.Framework.Windows.Forms.WinTools;
-using DataColumn = DevExpress.XtraGrid.Columns.GridColumn;
 
 namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 {
@@ -122,7 +121,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         // processar a grid de Processos
         private void btnProcessoProcessar_ItemClick(object sender, ItemClickEventArgs e)
         {
-            InicializaCompentesProcessamento();
+            InicializaComponentesProcessamento();
             OpenClose(CollapseAction.Close);
         }
         
@@ -160,7 +159,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         }
         #endregion
 
-        #region motoraria.cs
+        #region Seleção de linhas e estado dos botões
         private void grvMain_Click(object sender, EventArgs e)
         {
             AtualizaBotoes();
@@ -183,7 +182,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             if (view.ParentView == null)
                 return;
 
-            _codgoMapeamento = view.GetRowCellValue(view.FocusedRowHandle, view.Columns["Codigo"]).ToString();  //Codigo
+            _codigoMapeamento = view.GetRowCellValue(view.FocusedRowHandle, view.Columns["Codigo"]).ToString();  //Codigo
             _idMapeamento = view.GetRowCellValue(view.FocusedRowHandle, view.Columns["Id"]).ToString();
             _idTipoConexao = view.GetRowCellValue(view.FocusedRowHandle, view.Columns["Id_Tipo"]).ToString();
             _conexao = view.GetRowCellValue(view.FocusedRowHandle, view.Columns["Conexao"]).ToString();
@@ -217,7 +216,6 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 btnUpDown.Enabled = false;
 
             //Montar a Grid de logs para tirar o Scroll da Master
-            var detailCountOfMaster = view.GetRelationCount(view.FocusedRowHandle);
             var detailViewOfMaster =
                 view.GetDetailView(view.FocusedRowHandle, 0)
                     as
@@ -431,12 +429,12 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         /// </summary>
         private void AtualizaBotoes(bool disableAll = false)
         {
-            ((BarItem)btnProcessoRemover).Enabled = false;
-            ((BarItem)btnProcessoReprocessar).Enabled = false;
-            ((BarItem)btnProcessoProcessar).Enabled = false;
-            ((BarItem)btnUpDown).Enabled = false;
+            btnProcessoRemover.Enabled = false;
+            btnProcessoReprocessar.Enabled = false;
+            btnProcessoProcessar.Enabled = false;
+            btnUpDown.Enabled = false;
             if (disableAll)
-                ((BarItem)btnProcessoSuspender).Enabled = false; 
+                btnProcessoSuspender.Enabled = false; 
         }
 
         
@@ -531,7 +529,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
             _procesUpDown = true;
 
-            var update = server.AtualizaConfiguracoesETL(_errorLimit, _oracleBachSize, _numDias, _timeOutSap);
+            var update = server.AtualizaConfiguracoesETL(_errorLimit, _oracleBatchSize, _numDias, _timeOutSap);
 
             if (update)
             {
@@ -565,7 +563,6 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 
                 if (gridView != null && masterView.Name.Equals("grvMapeamentos"))
                 {
-                    var map = masterView.SourceRow as Mapeamentos;
                     var id = masterView.GetRowCellValue(masterRowHandle, masterView.Columns["Id"]);
 
                     var sr = masterView.SourceRow as SistemaRemoto;
@@ -622,10 +619,10 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     topRowIndex = grvMain.TopRowIndex;
                 }
 
-                ((BarItem)btnProcessoProcessar).Enabled = false;
-                ((BarItem)btnProcessoSuspender).Enabled = false;
-                ((BarItem)btnProcessoReprocessar).Enabled = false;
-                ((BarItem)btnProcessoRemover).Enabled = false;
+                btnProcessoProcessar.Enabled = false;
+                btnProcessoSuspender.Enabled = false;
+                btnProcessoReprocessar.Enabled = false;
+                btnProcessoRemover.Enabled = false;
 
 
 
@@ -705,7 +702,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                 pwMessageBox.Show("Não foi Possível atualizar o Grid de Extrações", ex.Message, ex.StackTrace);
             }
 
-            _openHeigth = 400;
+            _openHeight = 400;
             sspBottom.Items["tssMessage"].Text = " ";
             sspBottom.Refresh();
             Cursor = Cursors.Default;
