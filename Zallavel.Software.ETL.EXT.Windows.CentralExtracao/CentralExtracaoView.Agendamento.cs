@@ -164,7 +164,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                     dr["USR_ID"] = this.WindowsProcTools.UserId;
                     dr["EPP_DATA_PROCESSAMENTO"] = dtProcessamento;
                     dr["EPP_DATA_ULT_ALTERACAO"] = DateTime.Now;
-                    dr["EPP_STATUS"] = StatusJob.Aguardando;
+                    dr["EPP_STATUS"] = StatusJob.Pending;
                     dr["EPP_LOG_RESUMO"] = LogResumoFreqAgend(cbExecutionType.SelectedIndex, "Tarefa Agendada", dtProcessamento, null);
                     dr["EPP_FREQUENCIA"] = cbExecutionType.SelectedIndex;
                     dr["EPP_REGISTROS_ENCONTRADOS"] = DBNull.Value;

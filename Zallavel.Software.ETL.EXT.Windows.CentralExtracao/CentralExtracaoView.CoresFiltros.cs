@@ -130,7 +130,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         Logs logs = null;
                         foreach (Logs l in linhaMap.Logs)
                         {
-                            if (l.ViewDetail == 0 && !string.IsNullOrEmpty(l.Log) && (l.Log == "Falha ao tentar executar a Extração - Verificar Log." || l.Status == StatusJob.Erro || (l.Log.Contains("Total de registros") && !l.Log.Contains("Falhas: '0'")) || l.Log.Contains("Observações")))
+                            if (l.ViewDetail == 0 && !string.IsNullOrEmpty(l.Log) && (l.Log == "Falha ao tentar executar a Extração - Verificar Log." || l.Status == StatusJob.ProcessadaComEx || (l.Log.Contains("Total de registros") && !l.Log.Contains("Falhas: '0'")) || l.Log.Contains("Observações")))
                             {
                                 if (logs != null)
                                 {
@@ -258,9 +258,9 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
                         return "#585858";
                     case StatusJob.EM_EXECUCAO:
                         return "#0000FF";
-                    case StatusJob.Acabou:
+                    case StatusJob.Processada:
                         return "#2E8B57";
-                    case StatusJob.Erro:
+                    case StatusJob.ProcessadaComEx:
                         return "#FE2E2E";
                     case StatusJob.Pausado:
                         return "#FAFAFA";

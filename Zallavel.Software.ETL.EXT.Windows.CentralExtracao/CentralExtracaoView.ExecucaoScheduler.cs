@@ -334,15 +334,15 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
         {
             switch (operador)
             {
-                case "=": return Operator.EqualTo;
-                case "<>": return Operator.NotEqual;
+                case "=": return Operator.Equal;
+                case "<>": return Operator.Different;
                 case ">": return Operator.GreaterThan;
-                case ">=": return Operator.GreaterOrEqual;
+                case ">=": return Operator.GreaterThanEqual;
                 case "<": return Operator.LessThan;
-                case "<=": return Operator.LessOrEqual;
-                case "IN": return Operator.InList;
+                case "<=": return Operator.LessThanEqual;
+                case "IN": return Operator.In;
                 case "LIKE": return Operator.Like;
-                default: return Operator.EqualTo;
+                default: return Operator.Equal;
             }
         }
 

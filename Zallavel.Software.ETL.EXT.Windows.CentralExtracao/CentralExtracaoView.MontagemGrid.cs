@@ -353,7 +353,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             }
 
             String hostFramework;
-            if (WindowsProcTools.ZallavelDesktop.DesktopType != DesktopType.HTML5)
+            if (WindowsProcTools.ZallavelDesktop.DesktopType != ZallavelDesktopType.HTML5)
                 hostFramework = WindowsProcTools.AuthenticationInfo.FrameworkHost.ToUpper();
             else
                 hostFramework = String.Format("{0}:{1}", WindowsProcTools.AuthenticationInfo.ClientAddress, WindowsProcTools.ServerPort).ToUpper();

@@ -93,7 +93,7 @@ namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
             {
                 string owner;
 
-                if (WindowsProcTools.ZallavelDesktop.DesktopType == DesktopType.WindowsSAASRichClient)
+                if (WindowsProcTools.ZallavelDesktop.DesktopType == ZallavelDesktopType.WindowsSAASRichClient)
                     owner = WindowsProcTools.AuthenticationInfo.FrameworkHost.ToUpper();
                 else
                     owner = string.Format("{0}:{1}", WindowsProcTools.AuthenticationInfo.ClientAddress, WindowsProcTools.ServerPort).ToUpper();

@@ -81,7 +81,7 @@ namespace Zallavel.ETL.Tests
             Click("btnProcessoProcessar2");
 
             Logs run = Systems[0].Mapeamentos[1].Logs.Single();
-            Assert.Equal(StatusJob.Aguardando, run.Status);
+            Assert.Equal(StatusJob.Pending, run.Status);
             Assert.StartsWith("Executada por: '" + Environment.UserName + "' - Tarefa Agendada - Frequência: Todo dia", run.Log);
             Assert.Equal("P2|2", Control("SELECT ESP_ID || '|' || EPP_FREQUENCIA FROM ETL_PAINEL_PROCESSO WHERE EPP_ID = '" + run.Id + "'"));
             Assert.Equal("2|1|1", Control("SELECT SCD_SCHEDULETYPE || '|' || SCD_SCHEDULE || '|' || SCD_TASKSTATUS FROM PWF_SCHEDULER WHERE SCD_TASKID = '" + run.TaskId + "'"));

@@ -37,7 +37,7 @@ namespace Zallavel.ETL.Tests
             ParameterList filters = new ParameterList();
             filters.AddParameter("T.A", Operator.GreaterThanEqual, 5, Condition.OR);
             filters.AddParameter("T.B", Operator.Like, "x%", Condition.And);
-            filters.AddParameter("T.B", Operator.NotEqual, "y", Condition.Undefined);
+            filters.AddParameter("T.B", Operator.Different, "y", Condition.Undefined);
 
             DbCommand command = Where("SELECT * FROM T", filters);
 

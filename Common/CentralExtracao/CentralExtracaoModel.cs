@@ -13,12 +13,9 @@ namespace Zallavel.Software.ETL.EXT.Common.CentralExtracao
     {
         Nova = 0,
         Pending = 1,
-        Aguardando = Pending,
         EM_EXECUCAO = 2,
         Processada = 3,
-        Acabou = Processada,
         ProcessadaComEx = 4,
-        Erro = ProcessadaComEx,
         Abortada = 5,
         Pausado = 6,
         AGUARDANDO_PROCEDENCIA = 7,

@@ -18,12 +18,7 @@ namespace Zallavel.Software.Framework.BaseClasses
         OpenBracket,
         CloseBracket,
         ParenthesesLeft,
-        ParenthesesRight,
-        EqualTo = Equal,
-        NotEqual = Different,
-        GreaterOrEqual = GreaterThanEqual,
-        LessOrEqual = LessThanEqual,
-        InList = In
+        ParenthesesRight
     }
 
     public enum Condition

@@ -51,12 +51,6 @@ namespace Zallavel.Software.Framework.Windows.Forms.BaseInterfaces
         HTML5
     }
 
-    public static class DesktopType
-    {
-        public const ZallavelDesktopType WindowsSAASRichClient = ZallavelDesktopType.WindowsSAASRichClient;
-        public const ZallavelDesktopType HTML5 = ZallavelDesktopType.HTML5;
-    }
-
     public interface IZallavelDesktop
     {
         ZallavelDesktopType DesktopType { get; }
