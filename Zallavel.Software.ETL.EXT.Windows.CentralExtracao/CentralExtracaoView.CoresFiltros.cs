@@ -34,7 +34,6 @@ using DevExpress.Utils;
 
 namespace Zallavel.Software.ETL.EXT.Windows.CentralExtracao
 {
-    [ZallavelTransaction("{35AFDF0D-7FCA-4047-AB2D-6C476315F9F2}")]
     public partial class CentralExtracaoView : PanelTransaction, IDesktopForm
     {
         private bool DataLogOk(DateTime? date, DateTime? dataScheduler, int dias) 

@@ -5,7 +5,7 @@ namespace Zallavel.Software.Framework.Windows.Classes.BaseClasses
     /// <summary>
     /// Registra a transação pelo seu GUID (WindowsProcTools.CreateTransactionByGuid).
     /// </summary>
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    [AttributeUsage(AttributeTargets.Class)]
     public class ZallavelTransactionAttribute : Attribute
     {
         public ZallavelTransactionAttribute(string transactionGuid)
