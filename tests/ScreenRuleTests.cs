@@ -131,7 +131,9 @@ namespace Zallavel.ETL.Tests
             AddRelation(wizard.Step);
             AddRelation(wizard.Step);
             Assert.Equal("Este relacionamento já foi acrescentado e não pode ser repetido.", LastMessage);
-            Assert.Single(Row(host.WizardDefinition, true).GetJoinRows());
+            AddRelation(wizard.Step, "PEDIDO", "PEDIDO_ID", "CLIENTE", "ID");
+            Assert.Equal(new[] { "CLIENTE.ID = PEDIDO.CLIENTE_ID", "PEDIDO.PEDIDO_ID = CLIENTE.ID" },
+                Row(host.WizardDefinition, true).GetJoinRows().Select(join => join.TabelaPK + "." + join.CampoPK + " = " + join.TabelaFK + "." + join.CampoFK));
         }
 
         [Fact]
@@ -188,14 +190,15 @@ namespace Zallavel.ETL.Tests
         }
 
         /// <summary>
-        /// CLIENTE.ID = PEDIDO.CLIENTE_ID nos combos da etapa de relacionamento e "Adicionar".
+        /// A tabela e o campo PK e FK dados (CLIENTE.ID = PEDIDO.CLIENTE_ID se omitidos) nos combos da etapa de
+        /// relacionamento e "Adicionar".
         /// </summary>
-        static void AddRelation(object step)
+        static void AddRelation(object step, string tablePK = "CLIENTE", string fieldPK = "ID", string tableFK = "PEDIDO", string fieldFK = "CLIENTE_ID")
         {
-            Choose(Field<pwXComboBoxEdit>(step, "cmbTabelasPK"), "CLIENTE");
-            Choose(Field<pwXComboBoxEdit>(step, "cmbCamposPK"), "ID");
-            Choose(Field<pwXComboBoxEdit>(step, "cmbTabelasFK"), "PEDIDO");
-            Choose(Field<pwXComboBoxEdit>(step, "cmbCamposFK"), "CLIENTE_ID");
+            Choose(Field<pwXComboBoxEdit>(step, "cmbTabelasPK"), tablePK);
+            Choose(Field<pwXComboBoxEdit>(step, "cmbCamposPK"), fieldPK);
+            Choose(Field<pwXComboBoxEdit>(step, "cmbTabelasFK"), tableFK);
+            Choose(Field<pwXComboBoxEdit>(step, "cmbCamposFK"), fieldFK);
             Field<pwXSimpleButton>(step, "pwXSimpleButton1").PerformClick();
         }
     }

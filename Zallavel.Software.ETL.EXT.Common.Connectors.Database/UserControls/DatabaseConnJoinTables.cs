@@ -300,6 +300,7 @@ namespace Zallavel.Software.ETL.EXT.Common.Connectors.Database.UserControls
                     joinRow.CampoPK = cmbCamposPK.EditValue.ToString();
                     joinRow.CampoFK = cmbCamposFK.EditValue.ToString();
 
+                    bdsJoin.Position = bdsJoin.Count - 1;
                     bdsJoin.EndEdit();
                 }
             }
